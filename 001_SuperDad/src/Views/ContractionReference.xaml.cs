@@ -1,0 +1,120 @@
+using Microsoft.AppCenter.Crashes;
+using System;
+using System.IO;
+using System.Reflection;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SuperDad.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ContractionReference : ContentPage
+    {
+        private ViewModels.ContractionRefViewModel _viewModel;
+        private string htmlContent = "";
+        public ContractionReference(ViewModels.ContractionRefViewModel viewModel)
+        {            
+
+            // BindingContext is set before InitializeComponent so the HtmlContent binding on the
+            // web view source resolves against this view model once the XAML is built.
+            _viewModel = viewModel;            
+            BindingContext = _viewModel;
+            InitializeComponent();
+
+            FillContent();
+        }
+
+        private void FillContent()
+        {
+            try
+            {
+                string file = "ContractionRef";
+
+                string language = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? file + "_IT" :
+                   file;
+
+                if (App.AppLanguage.Contains(SupportedLanguage.italian.ToString()))
+                {
+                    language = file + "_IT";
+                }
+                else if (App.AppLanguage.Contains(SupportedLanguage.spanish.ToString()))
+                {
+                    language = file + "_ES";
+                }
+                else
+                {
+                    language = file;
+                }
+
+                string fileName = $"SuperDad.HTML.{language}.html";
+                // Resources are read from the assembly that holds ArticlePage.
+                var assembly = typeof(ArticlePage).GetTypeInfo().Assembly;
+
+                foreach (var res in assembly.GetManifestResourceNames())
+                {
+                    // Matching is a case-insensitive substring test, so "ContractionRef.html" also
+                    // matches "ContractionRef_IT.html"-style names only if they contain it whole;
+                    // any matching resource overwrites the previous one, so the last match in
+                    // manifest order wins.
+                    if (!String.IsNullOrEmpty(res) && res.Trim().ToLower().Contains(fileName.Trim().ToLower()))
+                    {
+                        using (var stream = new StreamReader(assembly.GetManifestResourceStream(res)))
+                        {
+                            htmlContent = stream.ReadToEnd();
+                        }
+
+                        _viewModel.HtmlContent = htmlContent;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Failures are reported to App Center and the page stays empty rather than
+                // crashing.
+                Crashes.TrackError(ex);
+            }
+        }
+
+        void WebView_Navigating(object sender, WebNavigatingEventArgs args)
+        {
+            try
+            {
+                // Only local content loads in the web view; any other URL is cancelled and handed
+                // to the system browser.
+                if (args.Url.StartsWith("file://"))
+                {
+                    return;
+                }
+                else
+                {
+                    args.Cancel = true;
+
+                    Device.OpenUri(new Uri(args.Url));
+                }
+            }
+            catch (Exception ex)
+            {
+                Crashes.TrackError(ex);
+            }
+        }
+
+        void WebView_Navigated(object sender, WebNavigatedEventArgs e)
+        {
+            try
+            {
+                // After a successful navigation the content is cleared and reassigned so the
+                // binding sees a change and reloads the HTML, even when the text is the same as
+                // before.
+                if (e.Result.Equals(WebNavigationResult.Success))
+                {
+                    _viewModel.HtmlContent = string.Empty;
+                    _viewModel.HtmlContent = htmlContent;
+                }
+            }
+            catch (Exception ex)
+            {
+                Crashes.TrackError(ex);
+            }
+        }
+    }
+}
