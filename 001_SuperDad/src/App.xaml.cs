@@ -2,6 +2,7 @@ using System;
 using SuperDad.Interface;
 using SuperDad.Resources;
 using SuperDad.Configurations;
+using SuperDad.Schema;
 using SuperDad.Views;
 using Xamarin.Forms;
 using Microsoft.AppCenter;

@@ -9,7 +9,6 @@ namespace SuperDad.ViewModels
     using SuperDad.Configurations;
     using SuperDad.Controls;
     using SuperDad.Extensions;
-    using SuperDad.Helpers;
     using SuperDad.Models;
     using SuperDad.Resources;
     using SuperDad.Schema;

@@ -232,6 +232,13 @@ namespace SuperDad.ViewModels
         }
 
 
+        string buttonText;
+        public string ButtonText
+        {
+            get { return buttonText; }
+            set { SetProperty(ref buttonText, value); }
+        }
+
         /// <summary>
         /// Call this after IsFromSettings is set, because the title and button text depend on it.
         /// </summary>

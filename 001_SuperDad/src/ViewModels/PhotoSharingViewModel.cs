@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using SuperDad.Controls;
 using SuperDad.Resources;
-using SuperDad.Services.Model;
 using SuperDad.Views;
 using Xamarin.Forms;
 

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using SuperDad.Configurations;
 using SuperDad.Controls;
 using SuperDad.Models;
-using SuperDad.Services.Interface;
 using Xamarin.Forms;
 
 namespace SuperDad.ViewModels

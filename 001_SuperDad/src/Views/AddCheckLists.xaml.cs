@@ -6,7 +6,6 @@ using SuperDad.Controls;
 using SuperDad.Models;
 using SuperDad.Resources;
 using SuperDad.Schema;
-using SuperDad.Supoorts;
 using SuperDad.ViewModels;
 using SuperDad.Views.PopUp;
 using SuperDad.Views.Templates;

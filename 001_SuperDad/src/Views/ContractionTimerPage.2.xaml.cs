@@ -1,6 +1,5 @@
 using System;
 using SuperDad.Controls;
-using SuperDad.Helpers;
 using SuperDad.Models;
 using SuperDad.ViewModels;
 using Xamarin.Forms;
@@ -10,10 +9,12 @@ namespace SuperDad.Views
 {
     public partial class ContractionTimerPage : ContentPage
     {
+        ListView ListContractionTimer1;
+
         #region Constructors
         /// <summary>
         /// Create a new instance of the <see cref="ContractionTimerPage" /> automatically associating
-        /// it to an instance of <see cref="ContractionTimerPageViewModel" />.
+        /// it to an instance of <see cref="ContractionTimerViewModel" />.
         /// </summary>
         public ContractionTimerPage()
         {
@@ -21,17 +22,10 @@ namespace SuperDad.Views
 
             // The page creates its own view model, so every binding path below ("Hours",
             // "StartStopCommand", "SectionHeight" and so on) must exist on
-            // ContractionTimerPageViewModel.
-            this.BindingContext = new ContractionTimerPageViewModel();
+            // ContractionTimerViewModel.
+            this.BindingContext = new ContractionTimerViewModel();
         }
         #endregion
-
-        private async void ImageButton_Clicked(object sender, EventArgs e)
-        {
-            await AppSettings.AnimateButton1Async(sender);
-            // The button animation is awaited first so it finishes before the page is popped.
-            await Navigation.PopAsync();
-        }
 
         private static T GetResource<T>(string key)
         {
@@ -245,10 +239,7 @@ namespace SuperDad.Views
             };
             ListContractionTimer1.SetBinding(ListView.ItemsSourceProperty, "ContractionTimerCollection");
             ListContractionTimer1.SetBinding(VisualElement.HeightRequestProperty, "SectionHeight");
-            var itemTemplateLoader = new ContractionTimerItemTemplate { root = this };
-            var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
-            itemTemplateLoader.parentValues = new object[] { itemTemplate, ListContractionTimer1, listLayout, mainLayout, this };
-            ListContractionTimer1.ItemTemplate = itemTemplate;
+            ListContractionTimer1.ItemTemplate = new DataTemplate(LoadDataTemplate);
             listLayout.Children.Add(ListContractionTimer1);
             mainLayout.Children.Add(listLayout);
 

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SuperDad.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     [XamlFilePath("Views\\ContractionTimerPage.xaml")]
     public partial class ContractionTimerPage : ContentPage
     {

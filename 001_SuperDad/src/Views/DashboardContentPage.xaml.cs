@@ -5,7 +5,6 @@ using SuperDad.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.PancakeView;
 using Xamarin.Forms.Xaml;
-using SuperDad.CacheDatabase;
 using System.Collections.Generic;
 using SuperDad.Effects;
 using System.Collections.ObjectModel;

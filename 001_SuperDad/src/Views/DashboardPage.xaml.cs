@@ -92,7 +92,6 @@ namespace SuperDad.Views
                 string Title = string.IsNullOrEmpty(model.Title)?"": model.Title;
                 string Desc = string.IsNullOrEmpty(model.Description) ? "" : model.Description;
                 string Date = string.IsNullOrEmpty(model.PictureDate) ? "" : model.PictureDate;
-                string Photo = model.ImageSrc;
                 string message = string.Format("{0}\r\n{1} {2}\r\nSuperDad App:\r\n{3}\r\n{4}", 
                     Title , Desc, Date, ConfigurationManager.PlayStoreLink , ConfigurationManager.AppStoreLink);
 
@@ -169,6 +168,9 @@ namespace SuperDad.Views
                 await LoadingStartedAsync();
             });
 
+            MessagingCenter.Subscribe<CommandMessage>(this, "ShowContentPage", async (commandMessage) =>
+                await Navigation.PushAsync(new DashboardContentPage(new ContentViewModel())));
+
             // The shortcut buttons split the width into thirds less a 20 margin. For example, a
             // width of 360 gives a button width of 100.
             int buttonWidth = App.ScreenWidth / 3;
@@ -193,6 +195,7 @@ namespace SuperDad.Views
             MessagingCenter.Unsubscribe<CommandMessage>(this, "ShareSliderPhoto");
             MessagingCenter.Unsubscribe<CommandMessage>(this, "LoadingComplete");
             MessagingCenter.Unsubscribe<CommandMessage>(this, "LoadingStarted");
+            MessagingCenter.Unsubscribe<CommandMessage>(this, "ShowContentPage");
         }
 
         private void AddPhoto_Clicked(object sender, EventArgs e)

@@ -13,9 +13,7 @@ using SuperDad.Resources;
 using SuperDad.ViewModels;
 using SuperDad.Views.PopUp;
 using SuperDad.Models;
-using SuperDad.Helpers;
 using SuperDad.Views.Templates;
-using static SuperDad.Constants.Constants;
 
 namespace SuperDad.Views
 {

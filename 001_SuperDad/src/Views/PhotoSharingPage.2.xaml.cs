@@ -24,41 +24,6 @@ namespace SuperDad.Views
         {
             InitializeComponent();
         }
-        async void ShareIOS_Clicked(object sender, EventArgs e)
-        {
-            await PhotoSharingViewModel.ShareIOSAsync();
-        }
-        async void Back_Clicked(object sender, EventArgs e)
-        {
-            await Copilot.Instance.Navigation.PopAsync();
-        }
-        void Entry_Focused(object sender, FocusEventArgs e)
-        {
-            // The first action sets the error-label margins whatever the focus state; only the
-            // second follows e.IsFocused.
-            DeviceHelpers.DoDeviceSpecific(() =>
-            {
-                lblBabyName.Margin = new Thickness(0, 15, 0, 0);
-                lblBabyWeight.Margin = new Thickness(0, 15, 0, 0);
-            }, () =>
-            {
-                if (e.IsFocused)
-                {
-                    lblBabyName.Margin = new Thickness(0, 15, 0, 0);
-                    lblBabyWeight.Margin = new Thickness(0, 15, 0, 0);
-                }
-                else
-                {
-                    lblBabyName.Margin = new Thickness(0, 0, 0, 0);
-                    lblBabyWeight.Margin = new Thickness(0, 0, 0, 0);
-                }
-            });
-        }
-        async void Share_Clicked(object sender, EventArgs e)
-        {
-            await PhotoSharingViewModel.ShareAsync();
-        }
-
         static string Translate(string key)
         {
             return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
@@ -85,7 +50,7 @@ namespace SuperDad.Views
         /// </summary>
         void InitializeComponent()
         {
-            SetBinding(NavigationPage.HasNavigationBarProperty, "HasNavBar");
+            this.SetBinding(NavigationPage.HasNavigationBarProperty, "HasNavBar");
             NavigationPage.SetBackButtonTitle(this, "");
 
             // Title bar

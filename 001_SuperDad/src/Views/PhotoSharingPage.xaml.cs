@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 
+using SuperDad.Schema;
 using SuperDad.ViewModels;
 
 using Xamarin.Forms;

@@ -1,5 +1,3 @@
-using SuperDad.DataContext;
-using SuperDad.PopUps;
 using SuperDad.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,0 +1,7 @@
+namespace SuperDad.Interface
+{
+    public interface IAndroidMethods
+    {
+        void CloseApp();
+    }
+}

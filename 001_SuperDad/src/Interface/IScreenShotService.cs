@@ -1,0 +1,7 @@
+namespace SuperDad.Interface
+{
+    public interface IScreenShotService
+    {
+        byte[] Capture();
+    }
+}

@@ -1,0 +1,8 @@
+namespace SuperDad.Models
+{
+    public enum MenuItemType
+    {
+        Browse,
+        About
+    }
+}

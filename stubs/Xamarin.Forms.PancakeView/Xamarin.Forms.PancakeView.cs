@@ -1,0 +1,16 @@
+// Stand-in for the Xamarin.Forms.PancakeView package (not served by NuGet here): a ContentView that
+// holds the rounded corners and shadow the app sets; its content shows as in any ContentView.
+namespace Xamarin.Forms.PancakeView
+{
+    public class PancakeView : ContentView
+    {
+        public static readonly BindableProperty CornerRadiusProperty =
+            BindableProperty.Create(nameof(CornerRadius), typeof(CornerRadius), typeof(PancakeView), default(CornerRadius));
+
+        public static readonly BindableProperty HasShadowProperty =
+            BindableProperty.Create(nameof(HasShadow), typeof(bool), typeof(PancakeView), false);
+
+        public CornerRadius CornerRadius { get => (CornerRadius)GetValue(CornerRadiusProperty); set => SetValue(CornerRadiusProperty, value); }
+        public bool HasShadow { get => (bool)GetValue(HasShadowProperty); set => SetValue(HasShadowProperty, value); }
+    }
+}
