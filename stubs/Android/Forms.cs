@@ -23,8 +23,6 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(global::Android.App.Activity activity, Bundle bundle)
         {
             Phone.UseThisThread();
@@ -32,7 +30,6 @@ namespace Xamarin.Forms
             Device.Info = new PhoneInfo(activity.Resources.DisplayMetrics);
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResources>();
-            IsInitialized = true;
         }
     }
 

@@ -30,15 +30,18 @@ namespace StandIn
         static readonly List<(DateTime Due, TimeSpan Every, Func<bool> Tick)> Timers = new List<(DateTime, TimeSpan, Func<bool>)>();
         static readonly List<object> Shown = new List<object>();
         static readonly List<string> Notes = new List<string>();
-        static int _mainThread;
+        static int _mainThread, _running;
 
         internal static Activity Activity;
 
-        // The main thread has Android's looper: awaits on it come back to it through the queue.
+        // The main thread has Android's looper: awaits on it come back to it through the queue. It
+        // counts the async handlers still running, whose work may yet come back.
         class Looper : SynchronizationContext
         {
             public override void Post(SendOrPostCallback d, object state) => Phone.Post(() => d(state));
             public override SynchronizationContext CreateCopy() => this;
+            public override void OperationStarted() => Interlocked.Increment(ref _running);
+            public override void OperationCompleted() => Interlocked.Decrement(ref _running);
         }
 
         internal static bool OnMainThread => Thread.CurrentThread.ManagedThreadId == _mainThread;
@@ -64,7 +67,7 @@ namespace StandIn
 
         internal static void Reset()
         {
-            lock (Gate) { Work.Clear(); Timers.Clear(); Shown.Clear(); Notes.Clear(); }
+            lock (Gate) { Work.Clear(); Timers.Clear(); Shown.Clear(); Notes.Clear(); _running = 0; }
         }
 
         // An activity the app starts: the share sheet with what it shares.
@@ -91,39 +94,47 @@ namespace StandIn
             }
         }
 
-        // Runs the queued work and the due timers until none is left, showing the page in view as it changes.
+        // Runs the queued work and the due timers until none is left, showing the page in view as it
+        // changes. Work the app started elsewhere may come back soon: the phone gives it a moment, and
+        // up to a second while async handlers run, unless a dialog waits for the user.
         internal static void Pump()
         {
-            for (var busy = true; busy;)
+            var start = DateTime.Now;
+            for (var quiet = start; DateTime.Now < start.AddSeconds(2); Thread.Sleep(5))
             {
-                busy = false;
-                while (true)
-                {
-                    Action next;
-                    lock (Gate) next = Work.Count > 0 ? Work.Dequeue() : null;
-                    if (next == null) break;
-                    Run(next);
-                    busy = true;
-                }
-                List<(DateTime Due, TimeSpan Every, Func<bool> Tick)> due;
-                lock (Gate) { due = Timers.Where(t => t.Due <= DateTime.Now).ToList(); Timers.RemoveAll(due.Contains); }
-                foreach (var timer in due)
-                {
-                    var again = false;
-                    Run(() => again = timer.Tick());
-                    if (again)
-                        StartTimer(timer.Every, timer.Tick);
-                    busy = true;
-                }
-                (Activity as FormsAppCompatActivity)?.ShowPages();
+                if (RunOnce())
+                    quiet = DateTime.Now;
+                else if (Dialog != null || DateTime.Now > (_running > 0 ? start.AddSeconds(1) : quiet.AddMilliseconds(30)))
+                    break;
             }
         }
+
+        static bool RunOnce()
+        {
+            var busy = false;
+            for (Action next; (next = Next()) != null; busy = true)
+                Run(next);
+            List<(DateTime Due, TimeSpan Every, Func<bool> Tick)> due;
+            lock (Gate) { due = Timers.Where(t => t.Due <= DateTime.Now).ToList(); Timers.RemoveAll(due.Contains); }
+            foreach (var timer in due)
+            {
+                var again = false;
+                Run(() => again = timer.Tick());
+                if (again)
+                    StartTimer(timer.Every, timer.Tick);
+                busy = true;
+            }
+            (Activity as FormsAppCompatActivity)?.ShowPages();
+            return busy;
+        }
+
+        static Action Next() { lock (Gate) return Work.Count > 0 ? Work.Dequeue() : null; }
 
         // Lets the phone run for a while: timers tick and delayed work arrives.
         internal static void Wait(TimeSpan time)
         {
             for (var end = DateTime.Now + time; DateTime.Now < end; Thread.Sleep(20))
-                Pump();
+                RunOnce();
             Pump();
         }
     }
@@ -194,8 +205,12 @@ namespace StandIn
             var dialog = Phone.Dialog;
             switch (verb)
             {
+                case "":
+                    return "";
                 case "wait":
-                    Phone.Wait(TimeSpan.FromSeconds(double.Parse(rest, CultureInfo.InvariantCulture)));
+                    if (!double.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
+                        return "?? wait seconds";
+                    Phone.Wait(TimeSpan.FromSeconds(seconds));
                     return "";
                 case "answer":
                     return dialog == null ? "?? no dialog to answer" : Answer(dialog, rest);
@@ -229,17 +244,17 @@ namespace StandIn
                         return $"?? {n} has no item {value}";
                     picker.SelectedIndex = index;
                     return "";
-                case ("date", DatePicker date):
-                    date.Date = DateTime.ParseExact(value, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                case ("date", DatePicker date) when DateTime.TryParseExact(value, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var day):
+                    date.Date = day;
                     return "";
-                case ("time", TimePicker time):
-                    time.Time = TimeSpan.ParseExact(value, "hh\\:mm", CultureInfo.InvariantCulture);
+                case ("time", TimePicker time) when TimeSpan.TryParseExact(value, "hh\\:mm", CultureInfo.InvariantCulture, out var clock):
+                    time.Time = clock;
                     return "";
                 case ("check", CheckBox box):
                     box.IsChecked = !box.IsChecked;
                     return "";
             }
-            return $"?? {n} takes no {verb}";
+            return $"?? {n} takes no {verb} {value}";
         }
 
         // An answer of null is the back button: the dialog is cancelled.
@@ -352,6 +367,8 @@ namespace StandIn
 
         static string Flat(string text) => (text ?? "").Replace("\r\n", "\n").Trim();
 
+        static string TextOf(Label label) => Flat(label.Text ?? label.FormattedText?.ToString());
+
         static string ImageName(Element e)
         {
             var source = e.GetType().GetProperty("Source")?.GetValue(e) as ImageSource;
@@ -369,7 +386,7 @@ namespace StandIn
         {
             if (e == null || !Shows(e))
                 yield break;
-            var text = e is Label label ? Flat(label.Text ?? label.FormattedText?.ToString())
+            var text = e is Label label ? TextOf(label)
                 : e is Button button ? Flat(button.Text) : e is View ? ImageName(e) : null;
             if (!string.IsNullOrEmpty(text))
                 yield return (text, e);
@@ -395,8 +412,8 @@ namespace StandIn
             else switch (e)
             {
                 case Label label:
-                    if (!quiet && Flat(label.Text ?? label.FormattedText?.ToString()).Length > 0)
-                        Line(Flat(label.Text ?? label.FormattedText?.ToString()));
+                    if (!quiet && TextOf(label).Length > 0)
+                        Line(TextOf(label));
                     return;
                 case InputView input:
                     Line($"{(e is Editor ? "editor" : "entry")} \"{input.Text}\"" + (string.IsNullOrEmpty(input.Text) && !string.IsNullOrEmpty(input.Placeholder) ? $" ({input.Placeholder})" : ""), e);

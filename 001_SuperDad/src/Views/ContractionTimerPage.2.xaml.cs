@@ -30,8 +30,9 @@ namespace SuperDad.Views
         private static T GetResource<T>(string key)
         {
             // Throws if the key is missing from the application resources, or if the stored value
-            // is not of type T.
-            return (T)Application.Current.Resources[key];
+            // is neither a T nor an OnPlatform<T> (the fonts).
+            var value = Application.Current.Resources[key];
+            return value is OnPlatform<T> onPlatform ? onPlatform : (T)value;
         }
 
         private static string Translate(string key)

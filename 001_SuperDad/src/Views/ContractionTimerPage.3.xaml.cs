@@ -46,7 +46,7 @@ namespace SuperDad.Views
             Grid.SetColumn(label, column);
             label.TextColor = (Color)FindStaticResource("BlackColor");
             label.FontSize = (double)FindStaticResource("FontSize14");
-            label.FontFamily = (string)FindStaticResource("PoppinsSemiBold");
+            label.FontFamily = (OnPlatform<string>)FindStaticResource("PoppinsSemiBold");
             return label;
         }
 

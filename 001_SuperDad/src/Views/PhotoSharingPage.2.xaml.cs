@@ -32,8 +32,9 @@ namespace SuperDad.Views
         static T GetResource<T>(string key)
         {
             // The ResourceDictionary indexer throws if the key is missing, and the cast throws if
-            // the stored value is another type.
-            return (T)Application.Current.Resources[key];
+            // the stored value is neither a T nor an OnPlatform<T> (the fonts).
+            var value = Application.Current.Resources[key];
+            return value is OnPlatform<T> onPlatform ? onPlatform : (T)value;
         }
 
         static double PlatformButtonHeight()
