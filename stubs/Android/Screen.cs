@@ -158,6 +158,9 @@ namespace StandIn
         // and the thread's culture not yet set by the app (so culture names read in English, as on Android).
         public static Screen Launch(Assembly head)
         {
+            // An earlier start's activity is gone: the pages it showed disappear (stopping their own timers).
+            foreach (var page in Enumerable.Reverse((Phone.Activity as FormsAppCompatActivity)?.PagesInView() ?? new List<Page>()))
+                page.SendDisappearing();
             PopupNavigation.Instance.PopAllAsync(false);
             typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             Phone.Reset();
@@ -477,6 +480,8 @@ namespace StandIn
                     var image = e is View ? ImageName(e) : null;
                     if (image != null && !quiet && !inTap)
                         Line("image " + image);
+                    if (e is View && e.GetType().GetProperty("Progress")?.GetValue(e) is double progress)
+                        Line("progress " + progress.ToString("0.00", CultureInfo.InvariantCulture));
                     break;
             }
             foreach (var child in ((IElementController)e).LogicalChildren.ToList())

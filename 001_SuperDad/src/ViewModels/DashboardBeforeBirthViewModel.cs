@@ -37,7 +37,7 @@ namespace SuperDad.ViewModels
 		private double _progress;
 		private string _infotips;
         private string bornIn;
-        private bool showWeeks;
+        private bool showWeeks = true;
         private bool enableTimeLine;
 
         static System.Timers.Timer aTimer;
@@ -59,7 +59,7 @@ namespace SuperDad.ViewModels
         private double part1 = 150f;
         private double part2 = 150f;
 
-		private bool showDays = true;
+		private bool showDays;
 
         public float StrokeWidth
         {

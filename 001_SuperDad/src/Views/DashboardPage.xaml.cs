@@ -48,8 +48,7 @@ namespace SuperDad.Views
                 {
                     await CapturePhotoAsync();
                 }
-                else
-                    IsClicked = false;
+                IsClicked = false;
             }
             catch (Exception ex)
             {
@@ -201,7 +200,7 @@ namespace SuperDad.Views
         private void AddPhoto_Clicked(object sender, EventArgs e)
         {
             // IsClicked blocks a second tap while the action sheet or picker is open. It is reset
-            // when the sheet is cancelled and again in OnAppearing after BabyDiaryPage closes.
+            // when the sheet, picker or camera is done and again in OnAppearing after BabyDiaryPage closes.
             if (!IsClicked)
             {
                 IsClicked = true;
