@@ -239,7 +239,10 @@ namespace StandIn
                 case ("tap", _):
                     return Tap(target.View, target.Index, target.Item) ? "" : $"?? {n} cannot be tapped";
                 case ("type", InputView input):
+                    // The user taps into the field, types, and moves on.
+                    input.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
                     input.Text = value;
+                    input.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
                     return "";
                 case ("pick", Picker picker):
                     var index = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase)));
