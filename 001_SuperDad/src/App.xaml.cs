@@ -26,6 +26,8 @@ namespace SuperDad
             InitializeComponent();
 
             XF.Material.Forms.Material.Init(this);
+            // Started before SetLanguage, which tracks the first event.
+            AppCenter.Start("android=<android-app-secret>;" + "ios=<ios-app-secret>;", typeof(Analytics), typeof(Crashes));
 
             // SetLanguage and GetBaby read from ConfigurationDatabase, so seeding must run first.
             ConfigurationDatabase.Instance.SeedData();
@@ -48,8 +50,6 @@ namespace SuperDad
             {
                 MainPage = new NavigationPage(new InitialPage(new SuperDad.ViewModels.IntialViewModel()));
             }
-
-            AppCenter.Start("android=<android-app-secret>;" + "ios=<ios-app-secret>;", typeof(Analytics), typeof(Crashes));
 
             ConfigurationDatabase.Instance.SetupCheckList();
             ConfigurationDatabase.Instance.SetupDashboardContent();

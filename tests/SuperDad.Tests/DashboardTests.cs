@@ -98,6 +98,8 @@ namespace SuperDad.Tests
             Assert.Equal("== ArticlePage", article[0]);
             Assert.Contains("    What happens next?", article);
             Assert.Contains(article, l => l.StartsWith("    In the months ahead, your partner will go through many physical and emotional changes."));
+            // The article is pushed again once ("" and back) after it loads, not after every load.
+            Assert.Equal(2, StandInPhone.HtmlChangesOverTwoLoads());
             Assert.StartsWith("== DashboardContentPage", Tap(screen, "button (back.png)"));
             Assert.StartsWith("== DashboardBeforeBirthPage", Tap(screen, "button (back.png)"));
         }

@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Text.RegularExpressions;
+using SuperDad.Configurations;
 using Xunit;
 
 namespace SuperDad.Tests
@@ -53,6 +55,8 @@ namespace SuperDad.Tests
             Assert.StartsWith("== NameFinderPage", finder);
             Assert.Contains("Nombres de niño", finder);
             Assert.Contains("    Adrián", finder);
+            // The Spanish-only name keeps its empty base (English) name.
+            Assert.Null(ConfigurationDatabase.Instance.GetBabyNames().Single(n => n.Name_ES == "Adrián").Name);
         }
     }
 }

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using StandIn;
 using SuperDad.Configurations;
+using Xamarin.Forms;
 using Xunit;
 
 // The app lives in static singletons (its database, Application.Current, MessagingCenter, the popups):
@@ -25,5 +27,20 @@ namespace SuperDad.Tests
         }
 
         public static string NewHome() => Directory.CreateTempSubdirectory("superdad-").FullName;
+
+        // The top page's web view reports two finished loads, as a phone's web view does after each
+        // load; counts the changes of its HTML meanwhile, each of which loads the page again.
+        public static int HtmlChangesOverTwoLoads()
+        {
+            var web = FindWebView(((NavigationPage)Application.Current.MainPage).CurrentPage);
+            var changes = 0;
+            web.Source.PropertyChanged += (sender, e) => changes++;
+            for (var i = 0; i < 2; i++)
+                web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, web.Source, "file:///", WebNavigationResult.Success));
+            return changes;
+        }
+
+        static WebView FindWebView(Element element) =>
+            element as WebView ?? ((IElementController)element).LogicalChildren.Select(FindWebView).FirstOrDefault(w => w != null);
     }
 }

@@ -172,10 +172,19 @@ namespace SuperDad.Tests
             Assert.Matches(@"item: \d\d:\d\d:\d\d  \d\d:\d\d:\d\d  00:0[01]  00:0[1-3]$", rows[1]);
             Assert.Equal(2, ConfigurationDatabase.Instance.GetContractionTime().Count);
 
+            // A contraction over an hour long keeps the hour in its minutes: 65:00, not 05:00.
+            Tap(screen, "button \"Start\"");
+            var running = ConfigurationDatabase.Instance.GetContractionTime().Last();
+            running.StartTime = running.StartTime.AddMinutes(-65);
+            ConfigurationDatabase.Instance.UpdateContractionTime(running);
+            Tap(screen, "button \"Stop\"");
+            Assert.Matches(@"  65:0[01]  ", screen.Text.Split('\n').Last(l => l.Contains("] item: ")));
+
             Tap(screen, "tap: See reference");
             Assert.StartsWith("== ContractionReference", screen.Text);
             Assert.Contains("What the columns mean", screen.Text);
             Assert.Contains("When to call the midwife or go to hospital", screen.Text);
+            Assert.Equal(2, StandInPhone.HtmlChangesOverTwoLoads());
             screen.Do("back");
 
             Tap(screen, "button \"Reset\"");

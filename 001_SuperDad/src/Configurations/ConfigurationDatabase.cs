@@ -1108,6 +1108,7 @@ namespace SuperDad.Configurations
             _database.CreateTable<ContractionTimer>();
             _database.CreateTable<BabyDiary>();
             _database.CreateTable<Logger>();
+            _database.CreateTable<Tool>();
         }
 
         #region General Purpose

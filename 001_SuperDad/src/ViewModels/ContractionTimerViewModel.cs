@@ -354,9 +354,8 @@ namespace SuperDad.ViewModels
             DateTime newTim1 = new DateTime(newTime.Year, newTime.Month, newTime.Day, newTime.Hour, newTime.Minute, newTime.Second);
             DateTime oldTime = new DateTime(oldTIme.Year, oldTIme.Month, oldTIme.Day, oldTIme.Hour, oldTIme.Minute, oldTIme.Second);
             TimeSpan difference = newTim1 - oldTime;
-            // Only minutes and seconds are formatted; a gap of 1 h 5 min shows as "05:00", and a
-            // negative gap has no sign.
-            return difference.ToString(@"mm\:ss");
+            // Minutes count the whole gap, hours included; a gap of 1 h 5 min shows as "65:00".
+            return $"{(int)difference.TotalMinutes:D2}:{difference:ss}";
         }
 
         /// <summary>

@@ -349,9 +349,10 @@ namespace SuperDad.ViewModels
         public override Task LoadAsync()
 		{
 			this.LoadDetails();
-            // LoadDetails must run first; it sets SuperDad only when a baby record exists,
-            // otherwise SuperDad is null here.
-            _countdown.EndDate = SuperDad.Date;
+            // LoadDetails must run first; it sets SuperDad only when a baby record exists.
+            // Without one the end date stays at its default, so the countdown completes at once.
+            if (SuperDad != null)
+                _countdown.EndDate = SuperDad.Date;
 			_countdown.Start(1);
 			// Handlers are attached after Start(1), so any tick raised before this point is not
 			// seen.

@@ -272,16 +272,16 @@ namespace SuperDad.ViewModels
                             isLanguageUpdated = true;
                         }
 
-                        // SelectedLanguage is dereferenced here without a null check, and any
-                        // exception is swallowed by the catch below.
+                        // With no language selected an empty key is stored, which GetBaby and
+                        // GetLanuage read as English.
                         ConfigurationDatabase.Instance.SaveBaby(new Schema.Baby
                         {
                             BabyDueDate = SelectedDate,
                             BabyName = string.IsNullOrEmpty(BabyName) ? "" : BabyName,
                             Gender = SelectedGender == null ? "" : SelectedGender.Key.ToString(),
                             IsBabyBorn = IsBorn,
-                            LanuageKey = SelectedLanguage.Key,
-                            LanuageName = SelectedLanguage.Value,
+                            LanuageKey = language,
+                            LanuageName = SelectedLanguage?.Value,
                             IsLanuageUpdated = isLanguageUpdated
                         });
 

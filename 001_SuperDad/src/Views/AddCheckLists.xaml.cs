@@ -173,8 +173,9 @@ namespace SuperDad.Views
             var item = _viewModel.CheckList.FirstOrDefault(k => k.Id == Convert.ToInt32(id));
             if (item != null)
             {
-                item.IsDeleted = false;
+                item.IsDeleted = true;
             }
+            ItemAddedMessage();
         }
     }
 }

@@ -133,6 +133,7 @@ namespace SuperDad.Views
             // skipped.
             if (((ListView)sender).SelectedItem == null) return;
             Device.OpenUri(new Uri((string)e.SelectedItem));
+            ((ListView)sender).SelectedItem = null;
         }
 
         void WebView_Navigated(object sender, WebNavigatedEventArgs e)
@@ -141,6 +142,9 @@ namespace SuperDad.Views
             {
                 if (e.Result.Equals(WebNavigationResult.Success))
                 {
+                    // The re-push below loads the page again, so it is done once only; otherwise
+                    // every load would start the next one.
+                    ((WebView)sender).Navigated -= WebView_Navigated;
                     _viewModel.HtmlContent = "";
                     // Resetting to "" first makes the bound Html value change, so the binding
                     // re-pushes the full article even if the value already equals htmlContent.

@@ -102,11 +102,12 @@ namespace SuperDad.Views
         {
             try
             {
-                // After a successful navigation the content is cleared and reassigned so the
-                // binding sees a change and reloads the HTML, even when the text is the same as
-                // before.
+                // After the first successful navigation the content is cleared and reassigned so
+                // the binding sees a change and reloads the HTML, even when the text is the same
+                // as before. The handler is detached first, as that reload succeeds too.
                 if (e.Result.Equals(WebNavigationResult.Success))
                 {
+                    ((WebView)sender).Navigated -= WebView_Navigated;
                     _viewModel.HtmlContent = string.Empty;
                     _viewModel.HtmlContent = htmlContent;
                 }

@@ -52,7 +52,8 @@ namespace SuperDad.Views
             }
             catch (Exception ex)
             {
-
+                IsClicked = false;
+                Crashes.TrackError(ex);
             }
         }
 

@@ -282,6 +282,7 @@ namespace SuperDad.Views
             }
             catch (Exception)
             {
+                _viewModel.HasNavBar = true;
             }
         }
 

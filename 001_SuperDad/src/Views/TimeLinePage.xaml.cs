@@ -26,14 +26,14 @@ namespace SuperDad.Views
             ScrollTimerlineEvent();
         }
 
-        private void ScrollTimerlineEvent()
+        private async void ScrollTimerlineEvent()
         {
             _viewModel.IsBusy = true;
             // Scrolls to the highest Id first; if the list is empty this is null.
             TimeLineModel topElement = _viewModel.TimelineEvents.OrderByDescending(k => k.Id).FirstOrDefault();
             ListTimeLine.ScrollTo(topElement, ScrollToPosition.End, true);
 
-            Task.Delay(2000);
+            await Task.Delay(2000);
 
             // From week 4 the list jumps to the event whose Id equals the current week; earlier
             // weeks show the first event.

@@ -195,7 +195,8 @@ namespace SuperDad.Views.PopUp
                 Id = name.Id,
                 Gender = name.Gender,
                 IsSelected = name.IsSelected,
-                Name = name.Name,
+                // The row's Name shows the localized text, so the stored base name is kept.
+                Name = ConfigurationDatabase.Instance.GetBabyNameById(name.Id).Name,
                 Name_IT = name.Name_IT,
                 Name_ES = name.Name_ES,
             };
