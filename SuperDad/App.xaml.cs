@@ -33,11 +33,11 @@ namespace SuperDad
             ConfigurationDatabase.Instance.SeedData();
             SetLanguage();
 
-            Baby b = ConfigurationDatabase.Instance.GetBaby();
+            Baby baby = ConfigurationDatabase.Instance.GetBaby();
             // No stored baby means setup has not been done, so the setup screen opens.
-            if (b != null)
+            if (baby != null)
             {
-                if (!b.IsBabyBorn)
+                if (!baby.IsBabyBorn)
                 {
                     MainPage = new NavigationPage(new DashboardBeforeBirthPage(new SuperDad.ViewModels.DashboardBeforeBirthViewModel()));
                 }
@@ -62,8 +62,8 @@ namespace SuperDad
         {
             // These stored values are kept only off iOS and Android. On those platforms the device
             // culture below replaces them.
-            LanguageKey = ConfigurationDatabase.Instance.GetLanuageKey();
-            AppLanguage = ConfigurationDatabase.Instance.GetLanuage();
+            LanguageKey = ConfigurationDatabase.Instance.GetLanguageKey();
+            AppLanguage = ConfigurationDatabase.Instance.GetLanguage();
 
             Analytics.TrackEvent("Inside SetLanguage()", new System.Collections.Generic.Dictionary<string, string>
                                                 {

@@ -1144,12 +1144,12 @@ namespace SuperDad.Configurations
             return _database.Table<Article>().Where(k => k.Key == key).FirstOrDefault();
         }
 
-        public Article GetArticleBySubHeadingId(int Id)
+        public Article GetArticleBySubHeadingId(int id)
         {
             // SetupDashboardContent writes exactly one article per sub-heading, so this finds the
             // article belonging to a given sub-heading. Returns null before content is set up, or
             // for an Id left over from an earlier rebuild.
-            return _database.Table<Article>().Where(k => k.SubHeadingId == Id).FirstOrDefault();
+            return _database.Table<Article>().Where(k => k.SubHeadingId == id).FirstOrDefault();
         }
 
         /// <summary>
@@ -1164,9 +1164,9 @@ namespace SuperDad.Configurations
         /// <summary>
         /// Returns null when no sub-heading has that id.
         /// </summary>
-        public ContentSubHeading GetContentSubHeadingsById(int Id)
+        public ContentSubHeading GetContentSubHeadingById(int id)
         {
-            return _database.Table<ContentSubHeading>().Where(k => k.Id == Id).FirstOrDefault();
+            return _database.Table<ContentSubHeading>().Where(k => k.Id == id).FirstOrDefault();
         }
         #region Baby Diary
         /// <summary>
@@ -1202,12 +1202,12 @@ namespace SuperDad.Configurations
         /// Changes only the first Baby row. If no baby has been saved yet, the flag is silently
         /// dropped and nothing is written.
         /// </summary>
-        public void BabyIsBorn(bool flag)
+        public void BabyIsBorn(bool isBorn)
         {
             var v = _database.Table<Baby>().FirstOrDefault();
             if (v != null)
             {
-                v.IsBabyBorn = flag;
+                v.IsBabyBorn = isBorn;
                 _database.Update(v);
 
 
@@ -1257,7 +1257,7 @@ namespace SuperDad.Configurations
         /// IsLanuageUpdated true with LanuageKey null yields "en-US". This lets callers tell "never
         /// chosen" ("") apart from a chosen language.
         /// </summary>
-        public string GetLanuageKey()
+        public string GetLanguageKey()
         {
             var baby = _database.Table<Baby>().FirstOrDefault();
             if (baby != null && baby.IsLanuageUpdated == true)
@@ -1277,11 +1277,11 @@ namespace SuperDad.Configurations
 
 
         /// <summary>
-        /// Follows the same rules as GetLanuageKey but returns a lower-cased name. A stored
+        /// Follows the same rules as GetLanguageKey but returns a lower-cased name. A stored
         /// "Italian" gives "italian", an empty name with the update flag set gives "english", and
         /// no recorded choice gives "".
         /// </summary>
-        public string GetLanuage()
+        public string GetLanguage()
         {
             var baby = _database.Table<Baby>().FirstOrDefault();
 
@@ -1311,7 +1311,7 @@ namespace SuperDad.Configurations
 
         #endregion
 
-        #region Hospital Prep
+        #region Babies
         /// <summary>
         /// Removes every Baby row, one Delete per row. SaveBaby relies on this to keep the table at
         /// a single row.
@@ -1374,8 +1374,7 @@ namespace SuperDad.Configurations
         /// </summary>
         public BabyName GetBabyNameById(long id)
         {
-            var v = _database.Table<BabyName>().Where(k => k.Id == id).FirstOrDefault();
-            return v;
+            return _database.Table<BabyName>().Where(k => k.Id == id).FirstOrDefault();
         }
 
         /// <summary>
@@ -1923,14 +1922,10 @@ namespace SuperDad.Configurations
             }
 
             // ToolName is fixed English text, not taken from AppResource.
-            var t1 = new Tool() { ToolName = "Baby Name Finder", ImageName = "name_finder.png" };
-            _database.Insert(t1);
-            var t2 = new Tool() { ToolName = "Contraction Timer", ImageName = "contraction_timer.png" };
-            _database.Insert(t2);
-            var t3 = new Tool() { ToolName = "Checklists", ImageName = "check_lists.png" };
-            _database.Insert(t3);
-            var t4 = new Tool() { ToolName = "Photo Sharing", ImageName = "photo_sharing.png" };
-            _database.Insert(t4);
+            _database.Insert(new Tool() { ToolName = "Baby Name Finder", ImageName = "name_finder.png" });
+            _database.Insert(new Tool() { ToolName = "Contraction Timer", ImageName = "contraction_timer.png" });
+            _database.Insert(new Tool() { ToolName = "Checklists", ImageName = "check_lists.png" });
+            _database.Insert(new Tool() { ToolName = "Photo Sharing", ImageName = "photo_sharing.png" });
         }
 
         #endregion

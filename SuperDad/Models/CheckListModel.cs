@@ -34,8 +34,7 @@ namespace SuperDad.Models
                 {
                     try
                     {
-                        int id = (p as CheckListModel).Id;
-                            ConfigurationDatabase.Instance.DeleteCheckList(Convert.ToInt32(id));
+                            ConfigurationDatabase.Instance.DeleteCheckList((p as CheckListModel).Id);
                             // The same "ItemAddedMessage" is sent after delete and after toggle,
                             // so one subscription covers every list change.
                             MessagingCenter.Send<CommandMessage>(new CommandMessage("Success"), "ItemAddedMessage");

@@ -14,10 +14,10 @@ namespace SuperDad.Models
         /// width and 100 for the circle.
         /// </summary>
         int weekCountFontSize = 20;
-        int weekLableFontSize = 14;
+        int weekLabelFontSize = 14;
         int weekDetailFontSize = 10;
         int timeLineImageWidth = 80;
-        int timeLineCircleWitdh = 100;
+        int timeLineCircleWidth = 100;
         /// <summary>
         /// The circle shows by default, while IsVisible and IsCurrentWeek start false.
         /// </summary>
@@ -29,10 +29,10 @@ namespace SuperDad.Models
         public string TimeLineImage { get { return timeLineImage; } set { SetProperty(ref timeLineImage, value); } }
 
         public int WeekCountFontSize { get { return weekCountFontSize; } set { SetProperty(ref weekCountFontSize, value); } }
-        public int WeekLableFontSize { get { return weekLableFontSize; } set { SetProperty(ref weekLableFontSize, value); } }
+        public int WeekLabelFontSize { get { return weekLabelFontSize; } set { SetProperty(ref weekLabelFontSize, value); } }
         public int WeekDetailFontSize { get { return weekDetailFontSize; } set { SetProperty(ref weekDetailFontSize, value); } }
         public int TimeLineImageWidth { get { return timeLineImageWidth; } set { SetProperty(ref timeLineImageWidth, value); } }
-        public int TimeLineCircleWitdh { get { return timeLineCircleWitdh; } set { SetProperty(ref timeLineCircleWitdh, value); } }
+        public int TimeLineCircleWidth { get { return timeLineCircleWidth; } set { SetProperty(ref timeLineCircleWidth, value); } }
 
         /// <summary>
         /// WeekCount and Detail raise no notifications, so set them before the entry is bound.

@@ -63,8 +63,6 @@ namespace SuperDad.Services
                 WeekCount = AppResource.week9,
                 Detail = AppResource.Desc9
             });
-            // From here on Detail is set before WeekCount; initializer order does not matter,
-            // since each property is simply assigned.
             requestData.Add(new TimeLineModel
             {
                 Id = 10,

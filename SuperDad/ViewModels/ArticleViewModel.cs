@@ -26,8 +26,8 @@ namespace SuperDad.ViewModels
         string articleMainImage = string.Empty;
         public string ArticleMainImage { get => articleMainImage; set => SetProperty(ref articleMainImage, value); }
 
-        string articlesubImage = string.Empty;
-        public string ArticlesubImage { get => articlesubImage; set => SetProperty(ref articlesubImage, value); }
+        string articleSubImage = string.Empty;
+        public string ArticleSubImage { get => articleSubImage; set => SetProperty(ref articleSubImage, value); }
 
         string description1 = string.Empty;
         public string Description1 { get => description1; set => SetProperty(ref description1, value); }

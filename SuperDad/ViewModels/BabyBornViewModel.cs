@@ -18,16 +18,16 @@ namespace SuperDad.ViewModels
 
             // The name is padded with a space on each side. For "Sam" the result is " Sam " plus "
             // " plus the born text, which gives two spaces before it.
-            var userName = string.IsNullOrEmpty(SessionManager.Instance.BabyName) ? "" : " " + SessionManager.Instance.BabyName.Trim() + " ";
+            var babyName = string.IsNullOrEmpty(SessionManager.Instance.BabyName) ? "" : " " + SessionManager.Instance.BabyName.Trim() + " ";
             // A null or empty name uses the generic "the baby" wording. A whitespace-only name
             // trims to empty and falls through to the same wording in the final branch.
             if (string.IsNullOrEmpty(SessionManager.Instance.BabyName))
             {
                 Description = AppResource.thebaby + " " + AppResource.born;
             }
-            else if (!string.IsNullOrEmpty(userName.Trim()))
+            else if (!string.IsNullOrEmpty(babyName.Trim()))
             {
-                Description = userName + " " + AppResource.born;
+                Description = babyName + " " + AppResource.born;
             }
             else
             {

@@ -20,7 +20,7 @@ namespace SuperDad.ViewModels
             // Created in the constructor so item bindings see an empty collection instead of null.
             // Replacing it through the setter raises a change notification, while adding to it
             // raises collection notifications.
-            ListSubhedings = new ObservableCollection<ContentSubHeading>();
+            ListSubHeadings = new ObservableCollection<ContentSubHeading>();
         }
 
         double titleImageHeight;
@@ -37,7 +37,7 @@ namespace SuperDad.ViewModels
             });
         }
 
-        ObservableCollection<ContentSubHeading> listSubhedings;
-        public ObservableCollection<ContentSubHeading> ListSubhedings { get => listSubhedings; set => SetProperty(ref listSubhedings, value); }
+        ObservableCollection<ContentSubHeading> listSubHeadings;
+        public ObservableCollection<ContentSubHeading> ListSubHeadings { get => listSubHeadings; set => SetProperty(ref listSubHeadings, value); }
     }
 }

@@ -50,16 +50,16 @@ namespace SuperDad.ViewModels
             }
         }
 
-        public string TimerElasped
+        public string TimerElapsed
         {
             get
             {
-                return this.timerElasped;
+                return this.timerElapsed;
             }
 
             set
             {
-                this.SetProperty(ref this.timerElasped, value);
+                this.SetProperty(ref this.timerElapsed, value);
             }
         }
 
@@ -124,13 +124,13 @@ namespace SuperDad.ViewModels
 
         #region Private Members
         private bool resetEnable = true;
-        private string timerElasped = string.Empty;
+        private string timerElapsed = string.Empty;
         private string seconds = "00";
         private string minutes = "00";
         private string hours = "00";
 
         static System.Timers.Timer aTimer;
-        Stopwatch timer;
+        Stopwatch stopwatch;
         #endregion
          
         #region Constructors
@@ -161,8 +161,8 @@ namespace SuperDad.ViewModels
             aTimer.Enabled = true;
             // The displayed elapsed time comes from this stopwatch, not from subtracting
             // StartTime, so clock changes do not affect it.
-            this.timer = new Stopwatch();
-            this.timer.Start();
+            this.stopwatch = new Stopwatch();
+            this.stopwatch.Start();
             this.IsTimerRunning = true;
         }
 
@@ -174,9 +174,9 @@ namespace SuperDad.ViewModels
             try
             {
                 this.StopTime = DateTime.Now;
-                // If StartTimer never ran, timer and aTimer are null and the exception is
+                // If StartTimer never ran, stopwatch and aTimer are null and the exception is
                 // swallowed, leaving IsTimerRunning unchanged.
-                this.timer.Stop();
+                this.stopwatch.Stop();
                 aTimer.Stop();
                 aTimer.Dispose();
                 this.IsTimerRunning = false;
@@ -193,13 +193,13 @@ namespace SuperDad.ViewModels
         private void OnTimedEvent(Object source, ElapsedEventArgs e)
         {
             // The "hh" format shows hours modulo 24, so a run of 25 hours displays as 01:00:00.
-            var time = timer.Elapsed.ToString(@"hh\:mm\:ss");
+            var time = stopwatch.Elapsed.ToString(@"hh\:mm\:ss");
             // The format always yields three parts, so indexes 0 to 2 are always present.
             string[] times = time.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
             this.Seconds = times[2];
             this.Minutes = times[1];
             this.Hours = times[0];
-            this.TimerElasped = time.ToString();
+            this.TimerElapsed = time;
         }
 
         // Button text.
@@ -301,13 +301,9 @@ namespace SuperDad.ViewModels
                     string frequency = "00:00";
                     if (PreviousStartTime != null && PreviousStartTime != DateTime.MinValue)
                     {
-                        if (PreviousStartTime != null)
-                        {
-                            var previousTimeSpan = PreviousStartTime.Value;
-                            // Frequency is the interval between this start and the previous start,
-                            // e.g. starts at 10:00:00 and 10:07:30 give "07:30".
-                            frequency = CalculateTimeDiff(contractionData.StartTime, previousTimeSpan);
-                        }
+                        // Frequency is the interval between this start and the previous start,
+                        // e.g. starts at 10:00:00 and 10:07:30 give "07:30".
+                        frequency = CalculateTimeDiff(contractionData.StartTime, PreviousStartTime.Value);
                     }
                     contractionData.Frequency = frequency;
                     contractionData.EndTime = DateTime.Now;
@@ -345,15 +341,15 @@ namespace SuperDad.ViewModels
         /// Calculate The time defference.
         /// </summary>
         /// <param name="newTime"></param>
-        /// <param name="oldTIme"></param>
+        /// <param name="oldTime"></param>
         /// <returns></returns>
-        private static string CalculateTimeDiff(DateTime newTime, DateTime oldTIme)
+        private static string CalculateTimeDiff(DateTime newTime, DateTime oldTime)
         {
             // Milliseconds are dropped from both times so the difference counts whole seconds
             // only.
-            DateTime newTim1 = new DateTime(newTime.Year, newTime.Month, newTime.Day, newTime.Hour, newTime.Minute, newTime.Second);
-            DateTime oldTime = new DateTime(oldTIme.Year, oldTIme.Month, oldTIme.Day, oldTIme.Hour, oldTIme.Minute, oldTIme.Second);
-            TimeSpan difference = newTim1 - oldTime;
+            DateTime newWholeSeconds = new DateTime(newTime.Year, newTime.Month, newTime.Day, newTime.Hour, newTime.Minute, newTime.Second);
+            DateTime oldWholeSeconds = new DateTime(oldTime.Year, oldTime.Month, oldTime.Day, oldTime.Hour, oldTime.Minute, oldTime.Second);
+            TimeSpan difference = newWholeSeconds - oldWholeSeconds;
             // Minutes count the whole gap, hours included; a gap of 1 h 5 min shows as "65:00".
             return $"{(int)difference.TotalMinutes:D2}:{difference:ss}";
         }
@@ -378,19 +374,19 @@ namespace SuperDad.ViewModels
         /// </summary>
         public void LoadData()
         {
-            var contractionData = ConfigurationDatabase.Instance.GetContractionTime();
+            var contractionRows = ConfigurationDatabase.Instance.GetContractionTime();
             // The collection is cleared and refilled instead of replaced, so bindings to the same
             // instance stay attached.
             this.ContractionTimerCollection.Clear();
-            for (int i = 0; i < contractionData.Count; i++)
+            for (int i = 0; i < contractionRows.Count; i++)
             {
                 this.ContractionTimerCollection.Add(new ContractionTimerModel()
                 {
-                    Id = contractionData[i].Id,
-                    EndTime = contractionData[i].EndTime,
-                    Frequency = contractionData[i].Frequency,
-                    length = contractionData[i].length,
-                    StartTime = contractionData[i].StartTime
+                    Id = contractionRows[i].Id,
+                    EndTime = contractionRows[i].EndTime,
+                    Frequency = contractionRows[i].Frequency,
+                    length = contractionRows[i].length,
+                    StartTime = contractionRows[i].StartTime
                 });
             }
             // Sent after the refill so the view can scroll to the newest entry.

@@ -19,7 +19,7 @@ namespace SuperDad.ViewModels
 	using Xamarin.Forms;
     #endregion
 
-    #region HomeViewModel
+    #region DashboardBeforeBirthViewModel
 
     /// <summary>
     /// Dashboard view mode.
@@ -41,7 +41,7 @@ namespace SuperDad.ViewModels
         private bool enableTimeLine;
 
         static System.Timers.Timer aTimer;
-        Stopwatch timer;
+        Stopwatch stopwatch;
 
         #endregion
 
@@ -398,8 +398,8 @@ namespace SuperDad.ViewModels
       var total = (SuperDad.Date - SuperDad.Creation).TotalSeconds;
       // If the due date is more than nine months away, the ratio exceeds 1 and Progress becomes
       // negative.
-      var countdown = _countdown.RemainTime.TotalSeconds / total;
-      Progress = 1 - countdown;
+      var remainingShare = _countdown.RemainTime.TotalSeconds / total;
+      Progress = 1 - remainingShare;
       EnableTimeLine = true;
     }
 
@@ -425,8 +425,8 @@ namespace SuperDad.ViewModels
             aTimer.Elapsed += OnTimedEvent;
             aTimer.AutoReset = true;
             aTimer.Enabled = true;
-            this.timer = new Stopwatch();
-            this.timer.Start();
+            this.stopwatch = new Stopwatch();
+            this.stopwatch.Start();
         }
 
         /// <summary>
@@ -436,7 +436,7 @@ namespace SuperDad.ViewModels
         {
             try
             {
-                this.timer.Stop();
+                this.stopwatch.Stop();
                 aTimer.Stop();
                 aTimer.Dispose();
             }

@@ -20,7 +20,7 @@ namespace SuperDad.ViewModels
 
     #endregion
 
-    #region HomeViewModel
+    #region DashboardViewModel
 
     /// <summary>
     /// Dashboard view mode.

@@ -22,16 +22,16 @@ namespace SuperDad.ViewModels
             set { SetProperty(ref minDate, value); }
         }
 
-        private int selectedIndex = -1;
-        public int SelectedIndex
+        private int selectedGenderIndex = -1;
+        public int SelectedGenderIndex
         {
             get
             {
-                return selectedIndex;
+                return selectedGenderIndex;
             }
             set
             {
-                SetProperty(ref selectedIndex, value);
+                SetProperty(ref selectedGenderIndex, value);
             }
         }
 
@@ -116,8 +116,7 @@ namespace SuperDad.ViewModels
             // unlike MaxDate below.
             minDate = min;
             // The picker window spans 280 days from today, which is 40 weeks.
-            DateTime max = GetCultureDate(DateTime.Now.AddDays(280).ToString());
-            MaxDate = max;
+            MaxDate = GetCultureDate(DateTime.Now.AddDays(280).ToString());
             SelectedDate = min;
 
             // Key -1 with an empty label is the "no gender chosen" entry at index 0; Keys 1 and 2
@@ -157,13 +156,10 @@ namespace SuperDad.ViewModels
             LoggerCollection = new ObservableCollection<Schema.Logger>();
         }
 
-        private static DateTime GetCultureDate(string datetimestring)
+        private static DateTime GetCultureDate(string dateTimeString)
         {
-            CultureInfo cultureInfo = CultureInfo.CurrentCulture;
-            DateTime dt;
-            DateTimeStyles styles = DateTimeStyles.None;
-            DateTime.TryParse(datetimestring, cultureInfo, styles, out dt);
-            return dt;
+            DateTime.TryParse(dateTimeString, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime date);
+            return date;
         }
 
 
@@ -188,7 +184,7 @@ namespace SuperDad.ViewModels
                 IsBorn = result.IsBabyBorn;
                 // This index is the position in GenderSource, so an unknown or empty gender maps
                 // to -1.
-                SelectedIndex = (result.Gender == "1" ? 1 : (result.Gender == "2" ? 2 : -1));
+                SelectedGenderIndex = (result.Gender == "1" ? 1 : (result.Gender == "2" ? 2 : -1));
                 SelectedLanguage = string.IsNullOrEmpty(result.LanuageKey) ? new Language { Key = "en-US", Value = "Engilsh" } : new Language
                 {
                     Key = result.LanuageKey,
@@ -259,28 +255,27 @@ namespace SuperDad.ViewModels
                 {
                     try
                     {
-                        var today = SelectedDate;
                         bool isLanguageUpdated = false;
-                        var language = SelectedLanguage != null ? SelectedLanguage.Key : string.Empty;
+                        var languageKey = SelectedLanguage != null ? SelectedLanguage.Key : string.Empty;
                         var currentLanguageKey = App.LanguageKey;
 
                         // The language counts as changed only when a current key exists and does
                         // not contain the selected key. An empty selection is contained in any
                         // string, so it never counts as a change.
-                        if (!string.IsNullOrEmpty(currentLanguageKey) && !currentLanguageKey.ToLower().Trim().Contains(language.ToLower().Trim()))
+                        if (!string.IsNullOrEmpty(currentLanguageKey) && !currentLanguageKey.ToLower().Trim().Contains(languageKey.ToLower().Trim()))
                         {
                             isLanguageUpdated = true;
                         }
 
                         // With no language selected an empty key is stored, which GetBaby and
-                        // GetLanuage read as English.
+                        // GetLanguage read as English.
                         ConfigurationDatabase.Instance.SaveBaby(new Schema.Baby
                         {
                             BabyDueDate = SelectedDate,
                             BabyName = string.IsNullOrEmpty(BabyName) ? "" : BabyName,
                             Gender = SelectedGender == null ? "" : SelectedGender.Key.ToString(),
                             IsBabyBorn = IsBorn,
-                            LanuageKey = language,
+                            LanuageKey = languageKey,
                             LanuageName = SelectedLanguage?.Value,
                             IsLanuageUpdated = isLanguageUpdated
                         });

@@ -39,11 +39,11 @@ namespace SuperDad.ViewModels
             set { SetProperty(ref selectedBabyNames, value); }
         }
 
-        private ObservableCollection<BabyNameModel> babyNameModel;
-        public ObservableCollection<BabyNameModel> BabyNameModel
+        private ObservableCollection<BabyNameModel> babyNames;
+        public ObservableCollection<BabyNameModel> BabyNames
         {
-            get { return babyNameModel; }
-            set { SetProperty(ref babyNameModel, value); }
+            get { return babyNames; }
+            set { SetProperty(ref babyNames, value); }
         }
         private ObservableCollection<BabyNameModel> maleBabyNames;
         public ObservableCollection<BabyNameModel> MaleBabyNames
@@ -80,7 +80,7 @@ namespace SuperDad.ViewModels
         {
             MaleBabyNames = new ObservableCollection<BabyNameModel>();
             FemaleBabyNames = new ObservableCollection<BabyNameModel>();
-            BabyNameModel = new ObservableCollection<BabyNameModel>();
+            BabyNames = new ObservableCollection<BabyNameModel>();
             SelectedBabyNames = new ObservableCollection<Schema.BabyName>();
             // The list takes 40% of the screen height. Integer maths truncates, so a height of 812
             // gives 324.

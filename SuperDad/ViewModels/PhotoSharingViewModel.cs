@@ -97,16 +97,16 @@ namespace SuperDad.ViewModels
         string babyName;
         string babyWeight;
         bool imageSelected;
-        bool isCaptureing = true;
+        bool isCapturing = true;
         bool isSharing;
         bool hasNavBar = true;
         string birthdayString;
-        string birthtimeString;
+        string birthTimeString;
         ImageSource selectedImageSource;
         ImageSource displayImage;
         DateTime minDate;
         DateTime maxDate;
-        DateTime dueDate;
+        DateTime selectedDate;
 
         public string BabyName
         {
@@ -137,10 +137,10 @@ namespace SuperDad.ViewModels
             set { SetProperty(ref isSharing, value); }
         }
 
-        public bool IsCaptureing
+        public bool IsCapturing
         {
-            get { return isCaptureing; }
-            set { SetProperty(ref isCaptureing, value); }
+            get { return isCapturing; }
+            set { SetProperty(ref isCapturing, value); }
         }
 
         public bool HasNavBar
@@ -157,8 +157,8 @@ namespace SuperDad.ViewModels
 
         public string BirthTimeString
         {
-            get { return birthtimeString; }
-            set { SetProperty(ref birthtimeString, value); }
+            get { return birthTimeString; }
+            set { SetProperty(ref birthTimeString, value); }
         }
 
         public ImageSource SelectedImageSource
@@ -186,8 +186,8 @@ namespace SuperDad.ViewModels
 
         public DateTime SelectedDate
         {
-            get { return dueDate; }
-            set { SetProperty(ref dueDate, value); }
+            get { return selectedDate; }
+            set { SetProperty(ref selectedDate, value); }
         }
     }
 }

@@ -41,29 +41,29 @@ namespace SuperDad.ViewModels
         /// <summary>
         /// The passed collection is used as is and its items are changed in place.
         /// </summary>
-        public TimeLineViewModel(ObservableCollection<TimeLineModel> model)
+        public TimeLineViewModel(ObservableCollection<TimeLineModel> timelineEvents)
         {
-            TimelineEvents = model;
-            GetRemaningWeeks();
+            TimelineEvents = timelineEvents;
+            HighlightCurrentWeek();
         }
 
-        bool isvisible = true;
+        bool isVisible = true;
         public bool IsVisible
         {
             get
             {
-                return isvisible;
+                return isVisible;
             }
             set
             {
-                SetProperty(ref isvisible, value);
+                SetProperty(ref isVisible, value);
             }
         }
 
         /// <summary>
         /// Nothing happens when no baby record is saved, so no week is highlighted.
         /// </summary>
-        public void GetRemaningWeeks()
+        public void HighlightCurrentWeek()
         {
             var babyResult = ConfigurationDatabase.Instance.GetBaby();
             if (babyResult != null)
@@ -103,10 +103,10 @@ namespace SuperDad.ViewModels
                         timeline.IsCurrentWeek = true;
                         timeline.ImageMargin = 10;
                         timeline.WeekCountFontSize = 28;
-                        timeline.WeekLableFontSize = 18;
+                        timeline.WeekLabelFontSize = 18;
                         timeline.WeekDetailFontSize = 14;
                         timeline.TimeLineImageWidth = 100;
-                        timeline.TimeLineCircleWitdh = 120;
+                        timeline.TimeLineCircleWidth = 120;
                     }
                 }
                 // This is sent after the highlight is applied so the view can scroll to the

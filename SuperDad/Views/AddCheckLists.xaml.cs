@@ -28,7 +28,7 @@ namespace SuperDad.Views
         {
             _viewModel = viewModel;
             BindingContext = _viewModel;
-            (Application.Current.MainPage as NavigationPage).BarBackgroundColor = Color.FromHex("#2579E6");
+            (Application.Current.MainPage as NavigationPage).BarBackgroundColor = (Color)Application.Current.Resources["NavColor"];
 
             // ItemType must be set before SetTitle and before ItemAddedMessage, since both read
             // it.
@@ -72,7 +72,6 @@ namespace SuperDad.Views
             {
                 _viewModel.CheckList.Clear();
                 int completedCount = 0;
-                App.AppLanguage.Contains(SupportedLanguage.italian.ToString());
                 foreach (var item in checkLists)
                 {
                     var model = new CheckListModel
@@ -158,7 +157,7 @@ namespace SuperDad.Views
             {
                 // The toggled state is saved first, and then the whole list is rebuilt from the
                 // database.
-                item.IsSelected = item.IsSelected ? false : true;
+                item.IsSelected = !item.IsSelected;
                 ConfigurationDatabase.Instance.UpdateCheckList(item);
                 ItemAddedMessage();
             }

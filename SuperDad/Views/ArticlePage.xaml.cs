@@ -51,7 +51,7 @@ namespace SuperDad.Views
                 // enum name selects Italian. Every other language shows the default heading.
                 _viewModel.Heading = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? contentData.HeadingItalian : contentData.Heading;
 
-                var subHeadingData = ConfigurationDatabase.Instance.GetContentSubHeadingsById(SessionManager.Instance.SubHeadingId);
+                var subHeadingData = ConfigurationDatabase.Instance.GetContentSubHeadingById(SessionManager.Instance.SubHeadingId);
                 _viewModel.SubHeading = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? subHeadingData.SubHeadingItalian : subHeadingData.SubHeading;
 
                 _viewModel.ArticleMainImage = subHeadingData.ImageUrl;
@@ -59,24 +59,24 @@ namespace SuperDad.Views
                 var articleData = ConfigurationDatabase.Instance.GetArticleBySubHeadingId(SessionManager.Instance.SubHeadingId);
                 if (articleData != null)
                 {
-                    string htmlString;
+                    string htmlName;
 
                     // Italian is checked before Spanish. Any language that matches neither falls
                     // back to the unsuffixed file.
                     if (App.AppLanguage.Contains(SupportedLanguage.italian.ToString()))
                     {
-                        htmlString = articleData.HtmlFileName + "_IT";
+                        htmlName = articleData.HtmlFileName + "_IT";
                     }
                     else if (App.AppLanguage.Contains(SupportedLanguage.spanish.ToString()))
                     {
-                        htmlString = articleData.HtmlFileName + "_ES";
+                        htmlName = articleData.HtmlFileName + "_ES";
                     }
                     else
                     {
-                        htmlString = articleData.HtmlFileName;
+                        htmlName = articleData.HtmlFileName;
                     }
 
-                    var htmlFile = string.Format("SuperDad.HTML.{0}.html", htmlString);
+                    var htmlFile = string.Format("SuperDad.HTML.{0}.html", htmlName);
                     var assembly = typeof(ArticlePage).GetTypeInfo().Assembly;
 
                     foreach (var res in assembly.GetManifestResourceNames())

@@ -16,7 +16,7 @@ namespace SuperDad.Views
 		{
             _viewModel = viewModel;
             _viewModel.Title = Title = "Checklists";
-            ((NavigationPage)Application.Current.MainPage).BarBackgroundColor = Color.FromHex("#2579E6");
+            ((NavigationPage)Application.Current.MainPage).BarBackgroundColor = (Color)Application.Current.Resources["NavColor"];
             // Set before InitializeComponent so XAML bindings such as AddCheckListCommand resolve
             // against the view model.
             BindingContext = _viewModel;

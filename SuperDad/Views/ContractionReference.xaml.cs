@@ -30,37 +30,36 @@ namespace SuperDad.Views
             {
                 string file = "ContractionRef";
 
-                string language = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? file + "_IT" :
+                string htmlName = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? file + "_IT" :
                    file;
 
                 if (App.AppLanguage.Contains(SupportedLanguage.italian.ToString()))
                 {
-                    language = file + "_IT";
+                    htmlName = file + "_IT";
                 }
                 else if (App.AppLanguage.Contains(SupportedLanguage.spanish.ToString()))
                 {
-                    language = file + "_ES";
+                    htmlName = file + "_ES";
                 }
                 else
                 {
-                    language = file;
+                    htmlName = file;
                 }
 
-                string fileName = $"SuperDad.HTML.{language}.html";
+                string fileName = $"SuperDad.HTML.{htmlName}.html";
                 // Resources are read from the assembly that holds ArticlePage.
                 var assembly = typeof(ArticlePage).GetTypeInfo().Assembly;
 
                 foreach (var res in assembly.GetManifestResourceNames())
                 {
-                    // Matching is a case-insensitive substring test, so "ContractionRef.html" also
-                    // matches "ContractionRef_IT.html"-style names only if they contain it whole;
+                    // Matching is a case-insensitive substring test on the full resource name;
                     // any matching resource overwrites the previous one, so the last match in
                     // manifest order wins.
                     if (!String.IsNullOrEmpty(res) && res.Trim().ToLower().Contains(fileName.Trim().ToLower()))
                     {
-                        using (var stream = new StreamReader(assembly.GetManifestResourceStream(res)))
+                        using (var reader = new StreamReader(assembly.GetManifestResourceStream(res)))
                         {
-                            htmlContent = stream.ReadToEnd();
+                            htmlContent = reader.ReadToEnd();
                         }
 
                         _viewModel.HtmlContent = htmlContent;

@@ -9,7 +9,7 @@ namespace SuperDad.Views
 {
     public partial class ContractionTimerPage : ContentPage
     {
-        ListView ListContractionTimer1;
+        ListView ListContractionTimer;
 
         #region Constructors
         /// <summary>
@@ -39,7 +39,7 @@ namespace SuperDad.Views
         {
             // ProvideValue is given a null service provider, so the translation must not depend on
             // one.
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
 
         private static Label CreateTimeLabel(Color textColor)
@@ -230,18 +230,18 @@ namespace SuperDad.Views
                 Padding = new Thickness(0, 20, 0, 0),
                 Spacing = 0
             };
-            ListContractionTimer1 = new ListView
+            ListContractionTimer = new ListView
             {
-                StyleId = "ListContractionTimer1",
+                StyleId = "ListContractionTimer",
                 VerticalOptions = LayoutOptions.StartAndExpand,
                 BackgroundColor = Color.Transparent,
                 SeparatorVisibility = SeparatorVisibility.None,
                 HasUnevenRows = true
             };
-            ListContractionTimer1.SetBinding(ListView.ItemsSourceProperty, "ContractionTimerCollection");
-            ListContractionTimer1.SetBinding(VisualElement.HeightRequestProperty, "SectionHeight");
-            ListContractionTimer1.ItemTemplate = new DataTemplate(LoadDataTemplate);
-            listLayout.Children.Add(ListContractionTimer1);
+            ListContractionTimer.SetBinding(ListView.ItemsSourceProperty, "ContractionTimerCollection");
+            ListContractionTimer.SetBinding(VisualElement.HeightRequestProperty, "SectionHeight");
+            ListContractionTimer.ItemTemplate = new DataTemplate(LoadDataTemplate);
+            listLayout.Children.Add(ListContractionTimer);
             mainLayout.Children.Add(listLayout);
 
             // Start/stop and reset buttons

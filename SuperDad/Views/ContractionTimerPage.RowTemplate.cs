@@ -1,11 +1,9 @@
 using System;
 using SuperDad.Controls;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace SuperDad.Views
 {
-    [XamlFilePath("Views\\ContractionTimerPage.xaml")]
     public partial class ContractionTimerPage : ContentPage
     {
         private object LoadDataTemplate()

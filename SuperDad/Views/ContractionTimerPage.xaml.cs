@@ -35,7 +35,7 @@ namespace SuperDad.Views
             var last = _viewModel.ContractionTimerCollection.OrderByDescending(k => k.Id).FirstOrDefault();
             if (last != null)
             {
-                ListContractionTimer1.ScrollTo(last, ScrollToPosition.End, true);
+                ListContractionTimer.ScrollTo(last, ScrollToPosition.End, true);
             }
 
             // Subscriptions are made on each appearance and removed in OnDisappearing, so a page
@@ -57,7 +57,7 @@ namespace SuperDad.Views
             var last = _viewModel.ContractionTimerCollection.OrderByDescending(k => k.Id).FirstOrDefault();
             if (last != null)
             {
-                ListContractionTimer1.ScrollTo(last, ScrollToPosition.End, true);
+                ListContractionTimer.ScrollTo(last, ScrollToPosition.End, true);
             }
         }
 

@@ -50,7 +50,7 @@ namespace SuperDad.Views
             // Duration 0 sets opacity at once: weeks start visible and days hidden, matching the
             // state TimerEvent expects before its first swap.
             await WeekCountLabel.FadeTo(1, 0, null);
-            await WeeksLable.FadeTo(1, 0, null);
+            await WeeksLabel.FadeTo(1, 0, null);
             await DaysCountLabel.FadeTo(0, 0, null);
             await DaysLabel.FadeTo(0, 0, null);
 
@@ -81,8 +81,8 @@ namespace SuperDad.Views
 
             // Each dashboard button gets a third of the screen width minus 20, e.g. 360 wide gives
             // 100.
-            var localScreenWidth = App.ScreenWidth / 3;
-            _viewModel.DashboardButtonWidth = localScreenWidth - 20;
+            var thirdOfScreenWidth = App.ScreenWidth / 3;
+            _viewModel.DashboardButtonWidth = thirdOfScreenWidth - 20;
             if (App.ScreenWidth>600)
             {
                 _viewModel.DashboardButtonMargin = 20;
@@ -117,7 +117,7 @@ namespace SuperDad.Views
 
         private async Task TimerEvent()
         {
-            var fadeToTime = 500;
+            uint fadeToTime = 500;
             var option = Easing.SpringIn;
 
             // The eventTrigger guard stops the second block from running in the same tick after
@@ -126,12 +126,12 @@ namespace SuperDad.Views
             if (_viewModel.ShowWeeks && !eventTrigger)
             {
                 // Hide it
-                await WeekCountLabel.FadeTo(0, (uint) fadeToTime, option);
-                await WeeksLable.FadeTo(0, (uint) fadeToTime, option);
+                await WeekCountLabel.FadeTo(0, fadeToTime, option);
+                await WeeksLabel.FadeTo(0, fadeToTime, option);
 
                 // Show it
-                await DaysCountLabel.FadeTo(1, (uint) fadeToTime, option);
-                await DaysLabel.FadeTo(1, (uint) fadeToTime, option);
+                await DaysCountLabel.FadeTo(1, fadeToTime, option);
+                await DaysLabel.FadeTo(1, fadeToTime, option);
 
                 _viewModel.ShowDays = true;
                 _viewModel.ShowWeeks = false;
@@ -141,12 +141,12 @@ namespace SuperDad.Views
             if (_viewModel.ShowDays && !eventTrigger)
             {
                 // Hide it
-                await DaysCountLabel.FadeTo(0, (uint) fadeToTime, option);
-                await DaysLabel.FadeTo(0, (uint) fadeToTime, option);
+                await DaysCountLabel.FadeTo(0, fadeToTime, option);
+                await DaysLabel.FadeTo(0, fadeToTime, option);
 
                 // Show it
-                await WeekCountLabel.FadeTo(1, (uint) fadeToTime, option);
-                await WeeksLable.FadeTo(1, (uint) fadeToTime, option);
+                await WeekCountLabel.FadeTo(1, fadeToTime, option);
+                await WeeksLabel.FadeTo(1, fadeToTime, option);
 
                 _viewModel.ShowDays = false;
                 _viewModel.ShowWeeks = true;

@@ -37,27 +37,27 @@ namespace SuperDad.Views
                     _viewModel.TitleImageHeight = 250;
                 }
 
-                // Get data from content database. Client Heading
-                ContentHeading clientHeading = ConfigurationDatabase.Instance.GetContentByKey(SessionManager.Instance.ContentKey);
+                // Get data from content database. Heading
+                ContentHeading contentHeading = ConfigurationDatabase.Instance.GetContentByKey(SessionManager.Instance.ContentKey);
 
-                _viewModel.Heading = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? clientHeading.HeadingItalian : clientHeading.Heading;
-                _viewModel.HeadingImage = clientHeading.HeadingImage;
+                _viewModel.Heading = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? contentHeading.HeadingItalian : contentHeading.Heading;
+                _viewModel.HeadingImage = contentHeading.HeadingImage;
 
-                // Get data from content database. Client Sub Heading
-                List<ContentSubHeading> clientSubHeading = ConfigurationDatabase.Instance.GetContentSubHeadingsByContentId(clientHeading.Id);
+                // Get data from content database. Sub-headings
+                List<ContentSubHeading> subHeadings = ConfigurationDatabase.Instance.GetContentSubHeadingsByContentId(contentHeading.Id);
                
                 // Add items to collection view.
-                if(_viewModel.ListSubhedings.Count ==0)
+                if(_viewModel.ListSubHeadings.Count ==0)
                 {
                     // The list is filled only while empty, so a reused view model gets no
                     // duplicate items.
-                    _viewModel.ListSubhedings.Clear();
-                    foreach (ContentSubHeading item in clientSubHeading)
+                    _viewModel.ListSubHeadings.Clear();
+                    foreach (ContentSubHeading item in subHeadings)
                     {
                         // SubHeading is overwritten in place because the item template binds it
                         // for display.
                         item.SubHeading = App.AppLanguage.Contains(SupportedLanguage.italian.ToString()) ? item.SubHeadingItalian : item.SubHeading;
-                        _viewModel.ListSubhedings.Add(item);
+                        _viewModel.ListSubHeadings.Add(item);
                     }
                 }
             }

@@ -64,7 +64,6 @@ namespace SuperDad.Views
                 bool result = await DisplayAlert(AppResource.Confirm, AppResource.ConfirmDeleteImage, AppResource.Yes, AppResource.No);
                 if (result)
                 {
-                    var id = model.Id;
                     // The item is matched by Id against the live collection, so the one removed is
                     // the instance the carousel holds. If nothing matches, neither the list nor
                     // the database is changed.
@@ -87,15 +86,15 @@ namespace SuperDad.Views
             try
             {
                 // Empty or null fields become "" so the share text never contains "null". For
-                // example, Title "Smile", Desc "First", Date "1/2" give "Smile\r\nFirst
+                // example, the title "Smile", description "First" and date "1/2" give "Smile\r\nFirst
                 // 1/2\r\nSuperDad App:\r\n…" followed by both store links.
-                string Title = string.IsNullOrEmpty(model.Title)?"": model.Title;
-                string Desc = string.IsNullOrEmpty(model.Description) ? "" : model.Description;
-                string Date = string.IsNullOrEmpty(model.PictureDate) ? "" : model.PictureDate;
+                string title = string.IsNullOrEmpty(model.Title)?"": model.Title;
+                string description = string.IsNullOrEmpty(model.Description) ? "" : model.Description;
+                string date = string.IsNullOrEmpty(model.PictureDate) ? "" : model.PictureDate;
                 string message = string.Format("{0}\r\n{1} {2}\r\nSuperDad App:\r\n{3}\r\n{4}", 
-                    Title , Desc, Date, ConfigurationManager.PlayStoreLink , ConfigurationManager.AppStoreLink);
+                    title , description, date, ConfigurationManager.PlayStoreLink , ConfigurationManager.AppStoreLink);
 
-                DependencyService.Get<IShare>().Share(Title, message, model.ImageSrc);
+                DependencyService.Get<IShare>().Share(title, message, model.ImageSrc);
             }
             catch (Exception ex)
             {
@@ -116,12 +115,12 @@ namespace SuperDad.Views
             // The carousel row height is the screen height minus a fixed allowance for the fixed
             // rows and the controls below it. For example, a screen height of 800 gives a Part1 of
             // 440, or 380 when the width is over 600.
-            int length = App.ScreenHeight;
-            _viewModel.Part1 = length - 360;
+            int screenHeight = App.ScreenHeight;
+            _viewModel.Part1 = screenHeight - 360;
 
             if(App.ScreenWidth > 600)
             {
-                _viewModel.Part1 = length - 420;
+                _viewModel.Part1 = screenHeight - 420;
             }
 
             // These subscriptions are made every time the page appears and removed in
@@ -173,8 +172,8 @@ namespace SuperDad.Views
 
             // The shortcut buttons split the width into thirds less a 20 margin. For example, a
             // width of 360 gives a button width of 100.
-            int buttonWidth = App.ScreenWidth / 3;
-            _viewModel.DashboardButtonWidth = buttonWidth - 20;
+            int thirdOfScreenWidth = App.ScreenWidth / 3;
+            _viewModel.DashboardButtonWidth = thirdOfScreenWidth - 20;
             if(App.ScreenWidth > 600)
             {
                 _viewModel.DashboardButtonMargin = new Thickness(20);

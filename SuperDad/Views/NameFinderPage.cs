@@ -25,7 +25,7 @@ namespace SuperDad.Views
         {
             _viewModel = viewModel;
             BindingContext = _viewModel;
-            ((NavigationPage)Application.Current.MainPage).BarBackgroundColor = Color.FromHex("#2579E6");
+            ((NavigationPage)Application.Current.MainPage).BarBackgroundColor = (Color)Application.Current.Resources["NavColor"];
             InitializeComponent();
 
             // The list is filled before OnAppearing subscribes to messages, so the page has
@@ -55,7 +55,7 @@ namespace SuperDad.Views
         {
             var currentLanguage = App.AppLanguage;
             List<Schema.BabyName> maleNames = null;
-            List<Schema.BabyName> feMaleNames = null;
+            List<Schema.BabyName> femaleNames = null;
             var babyNames = ConfigurationDatabase.Instance.GetBabyNames();
             if (babyNames != null && babyNames.Count > 0)
             {
@@ -65,17 +65,17 @@ namespace SuperDad.Views
                 if (currentLanguage.Contains(SupportedLanguage.italian.ToString()))
                 {
                     maleNames = babyNames.Where(k => k.Gender == "male" && k.Name_IT != null && k.IsSelected == true).OrderByDescending(k => k.Name_IT).ToList();
-                    feMaleNames = babyNames.Where(k => k.Gender == "female" && k.Name_IT != null && k.IsSelected == true).OrderByDescending(k => k.Name_IT).ToList();
+                    femaleNames = babyNames.Where(k => k.Gender == "female" && k.Name_IT != null && k.IsSelected == true).OrderByDescending(k => k.Name_IT).ToList();
                 }
                 else if (currentLanguage.Contains(SupportedLanguage.spanish.ToString()))
                 {
                     maleNames = babyNames.Where(k => k.Gender == "male" && k.Name_ES != null && k.IsSelected == true).OrderByDescending(k => k.Name_ES).ToList();
-                    feMaleNames = babyNames.Where(k => k.Gender == "female" && k.Name_ES != null && k.IsSelected == true).OrderByDescending(k => k.Name_ES).ToList();
+                    femaleNames = babyNames.Where(k => k.Gender == "female" && k.Name_ES != null && k.IsSelected == true).OrderByDescending(k => k.Name_ES).ToList();
                 }
                 else
                 {
                     maleNames = babyNames.Where(k => k.Gender == "male" && k.Name != null && k.IsSelected == true).OrderByDescending(k => k.Name).ToList();
-                    feMaleNames = babyNames.Where(k => k.Gender == "female" && k.Name != null && k.IsSelected == true).OrderByDescending(k => k.Name).ToList();
+                    femaleNames = babyNames.Where(k => k.Gender == "female" && k.Name != null && k.IsSelected == true).OrderByDescending(k => k.Name).ToList();
                 }
 
                 _viewModel.MaleBabyNames.Clear();
@@ -99,17 +99,17 @@ namespace SuperDad.Views
                 }
 
                 _viewModel.FemaleBabyNames.Clear();
-                for (int i = feMaleNames.Count - 1; i >= 0; i--)
+                for (int i = femaleNames.Count - 1; i >= 0; i--)
                 {
                     if (currentLanguage.Contains(SupportedLanguage.italian.ToString()))
                     {
-                        feMaleNames[i].Name = feMaleNames[i].Name_IT;
+                        femaleNames[i].Name = femaleNames[i].Name_IT;
                     }
                     else if (currentLanguage.Contains(SupportedLanguage.spanish.ToString()))
                     {
-                        feMaleNames[i].Name = feMaleNames[i].Name_ES;
+                        femaleNames[i].Name = femaleNames[i].Name_ES;
                     }
-                    _viewModel.FemaleBabyNames.Add(new BabyNameModel { Id = feMaleNames[i].Id, Gender = feMaleNames[i].Gender, IsSelected = feMaleNames[i].IsSelected, Name = feMaleNames[i].Name, Name_IT = feMaleNames[i].Name_IT });
+                    _viewModel.FemaleBabyNames.Add(new BabyNameModel { Id = femaleNames[i].Id, Gender = femaleNames[i].Gender, IsSelected = femaleNames[i].IsSelected, Name = femaleNames[i].Name, Name_IT = femaleNames[i].Name_IT });
                 }
 
                 // Reset is enabled only while at least one selected name is shown in either
@@ -133,12 +133,12 @@ namespace SuperDad.Views
                     MaleBabyNameLayout.Children.Add(view);
                 }
 
-                FeMaleBabyNameLayout.Children.Clear();
+                FemaleBabyNameLayout.Children.Clear();
                 foreach (var name in _viewModel.FemaleBabyNames)
                 {
                     var view = new Templates.BabyName();
                     view.BindingContext = name;
-                    FeMaleBabyNameLayout.Children.Add(view);
+                    FemaleBabyNameLayout.Children.Add(view);
                 }
             }
             else

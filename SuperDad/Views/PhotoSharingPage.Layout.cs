@@ -1,12 +1,8 @@
 using FFImageLoading.Cache;
 using FFImageLoading.Forms;
-using Plugin.Media;
 using SuperDad.Controls;
-using SuperDad.ViewModels;
-using System;
 using Xamarin.Forms;
 using Xamarin.Forms.PancakeView;
-using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.Xaml;
 using Application = Xamarin.Forms.Application;
 
@@ -15,7 +11,7 @@ namespace SuperDad.Views
     public partial class PhotoSharingPage : ContentPage
     {
         /// <summary>
-        /// Assigned in InitializeComponent and then resized by Entry_Focused, so they must exist
+        /// Assigned in InitializeComponent and then hidden by Entry_Focused, so they must exist
         /// before either entry can take focus.
         /// </summary>
         Label lblBabyName;
@@ -26,7 +22,7 @@ namespace SuperDad.Views
         }
         static string Translate(string key)
         {
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
 
         static T GetResource<T>(string key)
@@ -47,7 +43,7 @@ namespace SuperDad.Views
 
         /// <summary>
         /// Builds the whole page in code. The sharing and capture sections show or hide through the
-        /// IsSharing and IsCaptureing bindings.
+        /// IsSharing and IsCapturing bindings.
         /// </summary>
         void InitializeComponent()
         {
@@ -451,7 +447,7 @@ namespace SuperDad.Views
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 Children = { photoSection, changeSection, formSection, shareSection }
             };
-            captureSection.SetBinding(IsVisibleProperty, "IsCaptureing");
+            captureSection.SetBinding(IsVisibleProperty, "IsCapturing");
 
             // Page content
             var scrollContent = new StackLayout

@@ -26,7 +26,7 @@ namespace SuperDad.Views
 
             BindingContext = _viewModel;
 
-            (Application.Current.MainPage as NavigationPage).BarBackgroundColor = Color.FromHex("#2579E6");
+            (Application.Current.MainPage as NavigationPage).BarBackgroundColor = (Color)Application.Current.Resources["NavColor"];
 
             InitializeComponent();
         }
@@ -74,20 +74,20 @@ namespace SuperDad.Views
             // Two sources are built from the same file, each factory opening its own stream, so
             // the share path and the on-screen image never read one shared stream. GetStream is
             // called lazily whenever each source loads.
-            ImageSource imageSource = ImageSource.FromStream(() =>
+            ImageSource shareImageSource = ImageSource.FromStream(() =>
             {
                 return file.GetStream();
             });
 
-            ImageSource selectedImageSource = ImageSource.FromStream(() =>
+            ImageSource displayImageSource = ImageSource.FromStream(() =>
             {
                 return file.GetStream();
             });
 
             // SelectedImageSource is what Android sharing sends; DisplayImage is what the page
             // shows.
-            _viewModel.SelectedImageSource = imageSource;
-            _viewModel.DisplayImage = selectedImageSource;
+            _viewModel.SelectedImageSource = shareImageSource;
+            _viewModel.DisplayImage = displayImageSource;
 
             // Hides the add-photo prompt and switches the page into its chosen-photo state.
             _viewModel.AddPhoto = false;
@@ -116,18 +116,18 @@ namespace SuperDad.Views
                 return;
 
 
-            ImageSource imageSource = ImageSource.FromStream(() =>
+            ImageSource shareImageSource = ImageSource.FromStream(() =>
             {
                 return file.GetStream();
             });
 
-            ImageSource selectedImageSource = ImageSource.FromStream(() =>
+            ImageSource displayImageSource = ImageSource.FromStream(() =>
             {
                 return file.GetStream();
             });
 
-            _viewModel.SelectedImageSource = imageSource;
-            _viewModel.DisplayImage = selectedImageSource;
+            _viewModel.SelectedImageSource = shareImageSource;
+            _viewModel.DisplayImage = displayImageSource;
 
             _viewModel.AddPhoto = false;
             _viewModel.ImageSelected = true;
@@ -203,15 +203,15 @@ namespace SuperDad.Views
 
                 // Android shares the message and picked photo directly. iOS only switches the page
                 // into its sharing view; the screenshot is shared later from ShareIOS_Clicked.
-                if (Device.RuntimePlatform == "Android")
+                if (Device.RuntimePlatform == Device.Android)
                 {
                     await DependencyService.Get<Interface.IShare>().Share(_viewModel.BabyName, message, _viewModel.SelectedImageSource);
                 }
 
-                if (Device.RuntimePlatform == "iOS")
+                if (Device.RuntimePlatform == Device.iOS)
                 {
                     _viewModel.IsSharing = true;
-                    _viewModel.IsCaptureing = false;
+                    _viewModel.IsCapturing = false;
                 }
             }
         }
@@ -268,12 +268,12 @@ namespace SuperDad.Views
 
                     // Every load of this source gets the same MemoryStream, already read to the
                     // end after the first load.
-                    ImageSource HighResolutionImageSource = ImageSource.FromStream(() =>
+                    ImageSource highResolutionImageSource = ImageSource.FromStream(() =>
                     {
                         return ms;
                     });
 
-                    await DependencyService.Get<Interface.IShare>().ShareIOS(_viewModel.BabyName, string.Empty, HighResolutionImageSource);
+                    await DependencyService.Get<Interface.IShare>().ShareIOS(_viewModel.BabyName, string.Empty, highResolutionImageSource);
 
                     await Task.Delay(2000);
 
@@ -292,7 +292,7 @@ namespace SuperDad.Views
         void Back_Clicked(System.Object sender, System.EventArgs e)
         {
             _viewModel.IsSharing = false;
-            _viewModel.IsCaptureing = true;
+            _viewModel.IsCapturing = true;
         }
     }
 }

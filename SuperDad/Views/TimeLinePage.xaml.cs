@@ -69,7 +69,7 @@ namespace SuperDad.Views
             MessagingCenter.Unsubscribe<CommandMessage>(this, "ScrollTimerlineEvent");
         }
 
-        public List<ScrollPosition> GetRangeData1(ScrollView scrollView, double scrollingSpace, int totalChildren)
+        public List<ScrollPosition> GetRangeData(ScrollView scrollView, double scrollingSpace, int totalChildren)
         {
             var result = new List<ScrollPosition>();
 
@@ -115,7 +115,7 @@ namespace SuperDad.Views
             if (list != null)
             {
                 list.SelectedItem = null;
-            };
+            }
         }
     }
 }

@@ -18,7 +18,7 @@ namespace SuperDad.Views
             // Set before InitializeComponent, so the XAML's Title and ToolsCommand bindings
             // resolve against this view model.
             this.BindingContext = this._viewModel;
-            ((NavigationPage)Application.Current.MainPage).BarBackgroundColor = Color.FromHex("#2579E6");
+            ((NavigationPage)Application.Current.MainPage).BarBackgroundColor = (Color)Application.Current.Resources["NavColor"];
             Title = _viewModel.Title;
             InitializeComponent();
         }

@@ -28,7 +28,7 @@ namespace StandIn
         static readonly object Gate = new object();
         static readonly Queue<Action> Work = new Queue<Action>();
         static readonly List<(DateTime Due, TimeSpan Every, Func<bool> Tick)> Timers = new List<(DateTime, TimeSpan, Func<bool>)>();
-        static readonly List<object> Shown = new List<object>();
+        static readonly List<object> Dialogs = new List<object>();
         static readonly List<string> Notes = new List<string>();
         static int _mainThread, _running;
 
@@ -55,10 +55,10 @@ namespace StandIn
         internal static void Post(Action action) { lock (Gate) Work.Enqueue(action); }
         internal static void StartTimer(TimeSpan every, Func<bool> tick) { lock (Gate) Timers.Add((DateTime.Now + every, every, tick)); }
         internal static void Note(string text) { lock (Gate) Notes.Add(text); }
-        internal static void Show(object dialog) { lock (Gate) Shown.Add(dialog); }
+        internal static void Show(object dialog) { lock (Gate) Dialogs.Add(dialog); }
 
-        internal static object Dialog { get { lock (Gate) return Shown.FirstOrDefault(); } }
-        internal static void CloseDialog() { lock (Gate) Shown.RemoveAt(0); }
+        internal static object Dialog { get { lock (Gate) return Dialogs.FirstOrDefault(); } }
+        internal static void CloseDialog() { lock (Gate) Dialogs.RemoveAt(0); }
 
         internal static List<string> TakeNotes()
         {
@@ -67,7 +67,7 @@ namespace StandIn
 
         internal static void Reset()
         {
-            lock (Gate) { Work.Clear(); Timers.Clear(); Shown.Clear(); Notes.Clear(); _running = 0; }
+            lock (Gate) { Work.Clear(); Timers.Clear(); Dialogs.Clear(); Notes.Clear(); _running = 0; }
         }
 
         // An activity the app starts: the share sheet with what it shares.
@@ -189,7 +189,7 @@ namespace StandIn
             var words = command.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
             var verb = words.Length > 0 ? words[0] : "";
             var rest = words.Length > 1 ? words[1].Trim() : "";
-            string said = "";
+            string said;
             try
             {
                 said = Closed ? "?? the app has closed" : Command(verb, rest);
@@ -333,7 +333,7 @@ namespace StandIn
             else
             {
                 var popup = PopupNavigation.Instance.PopupStack.LastOrDefault();
-                var page = (Page)popup ?? _activity.PagesInView().LastOrDefault();
+                var page = popup ?? _activity.PagesInView().LastOrDefault();
                 _out.AppendLine($"== {page?.GetType().Name}" + (string.IsNullOrEmpty(page?.Title) ? "" : $" \"{page.Title}\""));
                 if (popup == null && page?.Parent is NavigationPage && NavigationPage.GetHasNavigationBar(page))
                     Walk(NavigationPage.GetTitleView(page));

@@ -14,15 +14,14 @@ namespace CarouselView.FormsPlugin.Abstractions
 
     public class CarouselViewControl : ContentView
     {
-        static BindableProperty Create<T>(string name, T defaultValue, BindableProperty.BindingPropertyChangedDelegate changed = null, BindingMode mode = BindingMode.OneWay)
+        static BindableProperty Create<T>(string name, T defaultValue, BindableProperty.BindingPropertyChangedDelegate changed = null)
         {
-            return BindableProperty.Create(name, typeof(T), typeof(CarouselViewControl), defaultValue, mode, propertyChanged: changed);
+            return BindableProperty.Create(name, typeof(T), typeof(CarouselViewControl), defaultValue, propertyChanged: changed);
         }
 
         public static readonly BindableProperty ItemsSourceProperty = Create<IEnumerable>(nameof(ItemsSource), null, OnItemsSourceChanged);
         public static readonly BindableProperty ItemTemplateProperty = Create<DataTemplate>(nameof(ItemTemplate), null, (b, o, n) => ((CarouselViewControl)b).ShowItems());
         public static readonly BindableProperty OrientationProperty = Create(nameof(Orientation), CarouselViewOrientation.Horizontal, (b, o, n) => ((CarouselViewControl)b).ShowItems());
-        public static readonly BindableProperty PositionProperty = Create(nameof(Position), 0, mode: BindingMode.TwoWay);
         public static readonly BindableProperty InterPageSpacingProperty = Create(nameof(InterPageSpacing), 0, (b, o, n) => ((CarouselViewControl)b).ShowItems());
         public static readonly BindableProperty AnimateTransitionProperty = Create(nameof(AnimateTransition), true);
         public static readonly BindableProperty ShowIndicatorsProperty = Create(nameof(ShowIndicators), false);
@@ -44,8 +43,6 @@ namespace CarouselView.FormsPlugin.Abstractions
         public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
         public CarouselViewOrientation Orientation { get => (CarouselViewOrientation)GetValue(OrientationProperty); set => SetValue(OrientationProperty, value); }
-        // Index of the item in view.
-        public int Position { get => (int)GetValue(PositionProperty); set => SetValue(PositionProperty, value); }
         public int InterPageSpacing { get => (int)GetValue(InterPageSpacingProperty); set => SetValue(InterPageSpacingProperty, value); }
         public bool AnimateTransition { get => (bool)GetValue(AnimateTransitionProperty); set => SetValue(AnimateTransitionProperty, value); }
         public bool ShowIndicators { get => (bool)GetValue(ShowIndicatorsProperty); set => SetValue(ShowIndicatorsProperty, value); }

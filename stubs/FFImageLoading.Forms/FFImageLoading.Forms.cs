@@ -16,7 +16,6 @@ namespace FFImageLoading.Work
     // A change made to an image as it loads, such as FFImageLoading.Transformations.CircleTransformation.
     public interface ITransformation
     {
-        string Key { get; }
     }
 }
 

@@ -7,6 +7,5 @@ namespace FFImageLoading.Transformations
 {
     public class CircleTransformation : ITransformation
     {
-        public string Key => "CircleTransformation";
     }
 }

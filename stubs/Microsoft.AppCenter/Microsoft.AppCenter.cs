@@ -1,6 +1,5 @@
 // Stand-in for the Microsoft.AppCenter, .Analytics and .Crashes packages (not served by NuGet here):
-// a plain analytics service. Start only remembers that it was started; events and errors are written
-// to standard error.
+// a plain analytics service. Start does nothing; events and errors are written to standard error.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,11 +8,8 @@ namespace Microsoft.AppCenter
 {
     public static class AppCenter
     {
-        public static bool Configured { get; private set; }
-
         public static void Start(string appSecret, params Type[] services)
         {
-            Configured = true;
         }
     }
 }

@@ -24,10 +24,8 @@ namespace Plugin.Media.Abstractions
         public string Name { get; set; }
     }
 
-    public sealed class MediaFile : IDisposable
+    public sealed class MediaFile
     {
-        bool _disposed;
-
         public MediaFile(string path)
         {
             Path = path ?? throw new ArgumentNullException(nameof(path));
@@ -38,14 +36,7 @@ namespace Plugin.Media.Abstractions
         // A new stream on the file for each call.
         public Stream GetStream()
         {
-            if (_disposed)
-                throw new ObjectDisposedException(nameof(MediaFile));
             return File.OpenRead(Path);
-        }
-
-        public void Dispose()
-        {
-            _disposed = true;
         }
     }
 
@@ -81,10 +72,10 @@ namespace Plugin.Media
 
         public async Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null)
         {
-            var screen = Application.Current?.MainPage;
-            if (screen == null)
+            var page = Application.Current?.MainPage;
+            if (page == null)
                 return null;
-            var answer = await screen.DisplayPromptAsync("Gallery", "Path of a picture");
+            var answer = await page.DisplayPromptAsync("Gallery", "Path of a picture");
             var path = answer?.Trim().Trim('"');
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
                 return null;

@@ -29,10 +29,7 @@ namespace Rg.Plugins.Popup.Animations
         public double ScaleIn { get; set; } = 0.8;
         public double ScaleOut { get; set; } = 0.8;
         public uint DurationIn { get; set; } = 200;
-        public uint DurationOut { get; set; } = 200;
         public Easing EasingIn { get; set; } = Easing.SinOut;
-        public Easing EasingOut { get; set; } = Easing.SinIn;
-        public bool HasBackgroundAnimation { get; set; } = true;
     }
 }
 
@@ -79,8 +76,6 @@ namespace Rg.Plugins.Popup.Services
     {
         // Raised with the page once it is on the stack, before its appearing hooks run.
         event EventHandler<PopupPage> Pushed;
-        // Raised with the page once it is off the stack and has been sent Disappearing.
-        event EventHandler<PopupPage> Popped;
 
         // Bottom first; the last one is shown.
         IReadOnlyList<PopupPage> PopupStack { get; }
@@ -101,7 +96,6 @@ namespace Rg.Plugins.Popup.Services
         readonly List<PopupPage> _stack = new List<PopupPage>();
 
         public event EventHandler<PopupPage> Pushed;
-        public event EventHandler<PopupPage> Popped;
 
         public IReadOnlyList<PopupPage> PopupStack
         {
@@ -135,8 +129,7 @@ namespace Rg.Plugins.Popup.Services
 
         public Task PopAllAsync(bool animate = true)
         {
-            var pages = PopupStack.Reverse().ToList();
-            return Task.WhenAll(pages.Select(page => RemovePageAsync(page, animate)).ToList());
+            return Task.WhenAll(PopupStack.Reverse().Select(page => RemovePageAsync(page, animate)).ToList());
         }
 
         // The page leaves the stack at once (the screen then shows what is below it); the task ends
@@ -150,9 +143,7 @@ namespace Rg.Plugins.Popup.Services
                 if (!_stack.Remove(page))
                     throw new InvalidOperationException("The page is not in the popup stack.");
             }
-            var closing = page.DisappearAsync(animate);
-            Popped?.Invoke(this, page);
-            return closing;
+            return page.DisappearAsync(animate);
         }
     }
 }

@@ -12,8 +12,6 @@ namespace XamEffects
             BindableProperty.CreateAttached("Color", typeof(Color), typeof(TouchEffect), Color.Default);
 
         public static Color GetColor(BindableObject view) => (Color)view.GetValue(ColorProperty);
-
-        public static void SetColor(BindableObject view, Color value) => view.SetValue(ColorProperty, value);
     }
 
     public static class Commands
@@ -26,10 +24,6 @@ namespace XamEffects
 
         public static ICommand GetTap(BindableObject view) => (ICommand)view.GetValue(TapProperty);
 
-        public static void SetTap(BindableObject view, ICommand value) => view.SetValue(TapProperty, value);
-
         public static object GetTapParameter(BindableObject view) => view.GetValue(TapParameterProperty);
-
-        public static void SetTapParameter(BindableObject view, object value) => view.SetValue(TapParameterProperty, value);
     }
 }

@@ -34,7 +34,7 @@ namespace SuperDad.Tests
             return screen;
         }
 
-        // Job 4: the before-birth dashboard counts down to the due date and swaps weeks and days on its timer.
+        // The before-birth dashboard counts down to the due date and swaps weeks and days on its timer.
         [Fact]
         public void BeforeBirthDashboardCountsDownAndSwapsWeeksAndDays()
         {
@@ -58,7 +58,7 @@ namespace SuperDad.Tests
             Assert.DoesNotContain("    Weeks", lines);
         }
 
-        // Job 5: the ring and the Timeline button open weeks 4 to 40 with the current week marked.
+        // The ring and the Timeline button open weeks 4 to 40 with the current week marked.
         [Fact]
         public void TimelineShowsTheWeeksWithTheCurrentOneMarked()
         {
@@ -77,7 +77,7 @@ namespace SuperDad.Tests
             Assert.StartsWith("== TimeLinePage", Tap(screen, "button \"Timeline\""));
         }
 
-        // Job 6: each heading tile opens its sub-headings; a sub-heading opens its HTML article; the back buttons return.
+        // Each heading tile opens its sub-headings; a sub-heading opens its HTML article; the back buttons return.
         [Fact]
         public void HeadingTilesOpenSubHeadingsAndArticles()
         {
@@ -104,7 +104,7 @@ namespace SuperDad.Tests
             Assert.StartsWith("== DashboardBeforeBirthPage", Tap(screen, "button (back.png)"));
         }
 
-        // Job 7: the Tools tile opens the tools page, whose four tiles open the four tools.
+        // The Tools tile opens the tools page, whose four tiles open the four tools.
         [Fact]
         public void ToolsTileOpensTheFourTools()
         {
@@ -118,7 +118,7 @@ namespace SuperDad.Tests
             }
         }
 
-        // Jobs 6 and 7 on the after-birth dashboard, which opens the content pages on its own.
+        // The content tiles and Tools on the after-birth dashboard, which opens the content pages on its own.
         [Fact]
         public void AfterBirthDashboardOpensContentAndTools()
         {

@@ -6,7 +6,7 @@ namespace SuperDad.Tests
 {
     public class FirstStartTests
     {
-        // Job 1: a first start seeds the names, the checklists and the dashboard content, and opens setup.
+        // A first start seeds the names, the checklists and the dashboard content, and opens setup.
         [Fact]
         public void FirstStartSeedsTheContentAndOpensSetup()
         {

@@ -11,7 +11,7 @@ namespace SuperDad.Tests
         static string Number(string text, string element) =>
             Regex.Match(text, @"\[(\d+)\] " + Regex.Escape(element)).Groups[1].Value;
 
-        // Job 17: with the device in Italian, the setup page, a content page and an article are Italian.
+        // With the device in Italian, the setup page, a content page and an article are Italian.
         [Fact]
         public void ItalianDeviceShowsSetupContentAndArticleInItalian()
         {

@@ -9,7 +9,7 @@ namespace SuperDad.Tests
 {
     public class PhotoTests
     {
-        // Job 11: Tools' photo sharing picks a photo from the gallery; Share without a name warns, with one
+        // Tools' photo sharing picks a photo from the gallery; Share without a name warns, with one
         // it hands the text and the photo to the share sheet.
         [Fact]
         public void PhotoSharingSendsTextAndPhotoToTheShareSheet()
@@ -38,7 +38,7 @@ namespace SuperDad.Tests
             Assert.Matches(@"file: .*SuperDadShare\.jpg \(8 bytes\)", shared);
         }
 
-        // Job 12: "baby is born" confirmed stores the birth and opens the born page; its Share opens photo
+        // "Baby is born" confirmed stores the birth and opens the born page; its Share opens photo
         // sharing as a first visit, whose back goes on to the after-birth dashboard.
         [Fact]
         public void BabyBornSharesAndBackGoesToTheAfterBirthDashboard()
@@ -57,7 +57,7 @@ namespace SuperDad.Tests
             Assert.Contains("Baby diary", screen.Text);
         }
 
-        // Job 13: after Skip on the born page, the diary adds photos with name and caption (newest first),
+        // After Skip on the born page, the diary adds photos with name and caption (newest first),
         // shares one and deletes one after asking.
         [Fact]
         public void DiaryAddsSharesAndDeletesPhotosNewestFirst()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SuperDad.Tests
 {
-    // Rules of the app's data that the jobs rest on, seen from the app's start.
+    // Rules of the app's data, seen from the app's start.
     public class RulesTests
     {
         // The number of the first (or last) usable element whose line holds the text.

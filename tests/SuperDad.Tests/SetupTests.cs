@@ -20,7 +20,7 @@ namespace SuperDad.Tests
             return screen;
         }
 
-        // Job 2: Continue saves the baby and opens the before-birth dashboard.
+        // Continue saves the baby and opens the before-birth dashboard.
         [Fact]
         public void ContinueSavesTheBabyAndOpensTheBeforeBirthDashboard()
         {
@@ -36,8 +36,8 @@ namespace SuperDad.Tests
             Assert.Equal("en-US", baby.LanuageKey);
         }
 
-        // Job 2's branches: a language other than the device's warns first; "already born" opens the
-        // after-birth dashboard, now and on a later start (job 3's other branch).
+        // A language other than the device's warns first; "already born" opens the
+        // after-birth dashboard, now and on a later start.
         [Fact]
         public void AlreadyBornInAnotherLanguageWarnsThenOpensTheAfterBirthDashboard()
         {
@@ -57,7 +57,7 @@ namespace SuperDad.Tests
             Assert.StartsWith("== DashboardPage", StandInPhone.Start(home).Text);
         }
 
-        // The error path the issue names: no name and no gender are saved empty and setup goes on.
+        // With no name and no gender, both are saved empty and setup goes on.
         [Fact]
         public void ContinueWithNoNameAndNoGenderSavesEmptyFieldsAndGoesOn()
         {
@@ -71,7 +71,7 @@ namespace SuperDad.Tests
             Assert.Equal("", baby.Gender);
         }
 
-        // Job 3: a later start opens the before-birth dashboard with the stored baby.
+        // A later start opens the before-birth dashboard with the stored baby.
         [Fact]
         public void LaterStartOpensTheDashboardOfTheStoredBaby()
         {
@@ -84,7 +84,7 @@ namespace SuperDad.Tests
             Assert.Contains("Tom will be born in", screen.Text);
         }
 
-        // Job 14: the toolbar's settings open the setup page as Settings, filled from the stored baby;
+        // The toolbar's settings open the setup page as Settings, filled from the stored baby;
         // Save stores the change.
         [Fact]
         public void SettingsShowTheStoredBabyAndSaveTheChange()
@@ -103,7 +103,7 @@ namespace SuperDad.Tests
             Assert.Equal("Max", ConfigurationDatabase.Instance.GetBaby().BabyName);
         }
 
-        // Job 15: the toolbar's disclaimer opens the disclaimer page.
+        // The toolbar's disclaimer opens the disclaimer page.
         [Fact]
         public void DisclaimerOpensFromTheToolbar()
         {
@@ -115,7 +115,7 @@ namespace SuperDad.Tests
             Assert.Contains("It is not medical advice", text);
         }
 
-        // Job 16: back on either dashboard asks to close the app; Yes closes it.
+        // Back on either dashboard asks to close the app; Yes closes it.
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

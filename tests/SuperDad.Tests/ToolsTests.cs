@@ -35,7 +35,7 @@ namespace SuperDad.Tests
 
         static bool Selected(string name) => ConfigurationDatabase.Instance.GetBabyNames().Single(n => n.Name == name).IsSelected;
 
-        // Job 8: the shortlist follows the stored gender; the popup ticks listed names or adds a new
+        // The shortlist follows the stored gender; the popup ticks listed names or adds a new
         // one; the cross unselects one; Reset, once confirmed, clears them all.
         [Fact]
         public void NameFinderShortlistsTickedAndNewNames()
@@ -80,7 +80,7 @@ namespace SuperDad.Tests
             Assert.DoesNotContain(ConfigurationDatabase.Instance.GetBabyNames(), n => n.IsSelected);
         }
 
-        // Job 8: an empty new name stores nothing, and the popup stays open.
+        // An empty new name stores nothing, and the popup stays open.
         [Fact]
         public void NameFinderAddsNoEmptyName()
         {
@@ -93,7 +93,7 @@ namespace SuperDad.Tests
             Assert.DoesNotContain(ConfigurationDatabase.Instance.GetBabyNames(), n => n.IsSelected);
         }
 
-        // Job 9: the three lists open with their seeded items; an item ticks and unticks, the bin
+        // The three lists open with their seeded items; an item ticks and unticks, the bin
         // deletes it, and the popup adds a new one.
         [Fact]
         public void ChecklistsTickDeleteAndAdd()
@@ -132,7 +132,7 @@ namespace SuperDad.Tests
             Assert.Contains(ConfigurationDatabase.Instance.GetCheckListByType("hospitalBag"), c => c.Name == "Phone charger cable");
         }
 
-        // Job 9: with every item ticked the header shows the done check in place of done/total; an
+        // With every item ticked the header shows the done check in place of done/total; an
         // empty new item adds nothing.
         [Fact]
         public void ChecklistShowsDoneCheckAndAddsNoEmptyItem()
@@ -154,7 +154,7 @@ namespace SuperDad.Tests
             Assert.Equal(13, ConfigurationDatabase.Instance.GetCheckListByType("goinghome").Count);
         }
 
-        // Job 10: start and stop list rows with start, end, length and frequency; the reference link
+        // Start and stop list rows with start, end, length and frequency; the reference link
         // opens the reference page; Reset, once confirmed, deletes every row.
         [Fact]
         public void ContractionTimerRecordsRowsAndResets()
@@ -194,7 +194,7 @@ namespace SuperDad.Tests
             Assert.Empty(ConfigurationDatabase.Instance.GetContractionTime());
         }
 
-        // Job 10: back while the timer runs asks first: No keeps it running, Yes stops it, keeps the
+        // Back while the timer runs asks first: No keeps it running, Yes stops it, keeps the
         // row and leaves.
         [Fact]
         public void ContractionTimerAsksBeforeLeavingWhileRunning()

@@ -43,39 +43,37 @@ namespace SuperDad.Views.PopUp
         }
         protected override async Task OnAppearingAnimationEndAsync()
         {
-            var isAnimationEnabled = IsAnimationEnabled;
         }
 
         private void NameAddedMessage()
         {
-            var lang = App.AppLanguage;
             List<BabyName> babyNames = null;
-            var maleList = ConfigurationDatabase.Instance.GetBabyNames();
-            if (maleList != null && maleList.Count > 0)
+            var storedNames = ConfigurationDatabase.Instance.GetBabyNames();
+            if (storedNames != null && storedNames.Count > 0)
             {
                 // The app language string is matched by containing the enum member's name. Italian
                 // is checked before Spanish, and anything else falls back to Name.
-                bool it = App.AppLanguage.Contains(SupportedLanguage.italian.ToString());
-                bool es = App.AppLanguage.Contains(SupportedLanguage.spanish.ToString());
-                if (it)
+                bool isItalian = App.AppLanguage.Contains(SupportedLanguage.italian.ToString());
+                bool isSpanish = App.AppLanguage.Contains(SupportedLanguage.spanish.ToString());
+                if (isItalian)
                 {
                     // The list is sorted descending and then walked from the end, so rows are
                     // added in ascending order. For example, A, B, C sorts to C, B, A, and the
                     // loop from index 2 adds A, B, C.
-                    babyNames = maleList.Where(k => k.Gender == babyGender && k.Name_IT != null).OrderByDescending(k => k.Name_IT).ToList();
+                    babyNames = storedNames.Where(k => k.Gender == babyGender && k.Name_IT != null).OrderByDescending(k => k.Name_IT).ToList();
                 }
-                else if (es)
+                else if (isSpanish)
                 {
-                    babyNames = maleList.Where(k => k.Gender == babyGender && k.Name_ES != null).OrderByDescending(k => k.Name_ES).ToList();
+                    babyNames = storedNames.Where(k => k.Gender == babyGender && k.Name_ES != null).OrderByDescending(k => k.Name_ES).ToList();
                 }
                 else
                 {
-                    babyNames = maleList.Where(k => k.Gender == babyGender && k.Name != null).OrderByDescending(k => k.Name).ToList();
+                    babyNames = storedNames.Where(k => k.Gender == babyGender && k.Name != null).OrderByDescending(k => k.Name).ToList();
                 }
                 _viewModel.MaleBabyNames.Clear();
                 for (int i = babyNames.Count - 1; i >= 0; i--)
                 {
-                    if (it)
+                    if (isItalian)
                     {
                         // Name is overwritten with the localized text so the list's Name binding
                         // shows the current language. Name_IT and Name_ES are still copied
@@ -91,9 +89,9 @@ namespace SuperDad.Views.PopUp
                             Name_ES = babyNames[i].Name_ES,
                             CheckImage = babyNames[i].IsSelected ? "active_check.png" : "inactive_check.png"
                         };
-                        _viewModel.BabyNameModel.Add(model);
+                        _viewModel.BabyNames.Add(model);
                     }
-                    else if (es)
+                    else if (isSpanish)
                     {
                         babyNames[i].Name = babyNames[i].Name_ES;
                         var model = new BabyNameModel
@@ -106,7 +104,7 @@ namespace SuperDad.Views.PopUp
                             Name_ES = babyNames[i].Name_ES,
                             CheckImage = babyNames[i].IsSelected ? "active_check.png" : "inactive_check.png"
                         };
-                        _viewModel.BabyNameModel.Add(model);
+                        _viewModel.BabyNames.Add(model);
                     }
                     else
                     {
@@ -120,10 +118,9 @@ namespace SuperDad.Views.PopUp
                             Name_ES = babyNames[i].Name_ES,
                             CheckImage = babyNames[i].IsSelected ? "active_check.png" : "inactive_check.png"
                         };
-                        _viewModel.BabyNameModel.Add(model);
+                        _viewModel.BabyNames.Add(model);
                     }
                 }
-                var sreenHeight = App.ScreenHeight;
             }
             else
             {
@@ -190,7 +187,7 @@ namespace SuperDad.Views.PopUp
             name.IsSelected = !name.IsSelected;
             name.CheckImage = name.IsSelected ? "active_check.png" : "inactive_check.png";
 
-            var babyNameModel = new BabyName
+            var babyName = new BabyName
             {
                 Id = name.Id,
                 Gender = name.Gender,
@@ -202,7 +199,7 @@ namespace SuperDad.Views.PopUp
             };
             // Every tap appends a snapshot, so a name tapped twice appears twice. Updates are
             // applied in tap order, so the last state wins.
-            _viewModel.SelectedBabyNames.Add(babyNameModel);
+            _viewModel.SelectedBabyNames.Add(babyName);
         }
         private void SelectBabyName_Clicked(object sender, EventArgs e)
         {

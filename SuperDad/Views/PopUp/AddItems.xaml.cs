@@ -36,7 +36,6 @@ namespace SuperDad.Views.PopUp
 
         protected override async Task OnAppearingAnimationEndAsync()
         {
-            if (IsAnimationEnabled) { }
         }
 
         protected override async Task OnDisappearingAnimationBeginAsync()
@@ -73,7 +72,6 @@ namespace SuperDad.Views.PopUp
             // still passes.
             if (!string.IsNullOrEmpty(item))
             {
-                var IsItalian = App.AppLanguage.Contains(SupportedLanguage.italian.ToString());
                 var model = new CheckList()
                 {
                     

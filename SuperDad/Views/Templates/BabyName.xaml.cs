@@ -19,20 +19,20 @@ namespace SuperDad.Views.Templates
 
         private void ImageButton_Clicked(object sender, EventArgs e)
         {
-            var roundedConentView = sender as Controls.RoundedContentView;
+            var roundedContentView = sender as Controls.RoundedContentView;
             // Four Parent steps from the tapped view reach this template, matching the XAML
             // nesting; adding or removing a layout level breaks this.
-            var parentTemplate = roundedConentView.Parent.Parent.Parent.Parent as BabyName;
+            var parentTemplate = roundedContentView.Parent.Parent.Parent.Parent as BabyName;
             var parentStackLayout = parentTemplate.Parent as StackLayout;
 
             parentStackLayout.Children.Remove(parentTemplate);
 
             // The tap parameter carries the row's bound Id from CommandParameter.
             var parameter = ((TappedEventArgs)e).Parameter;
-            var baybName = ConfigurationDatabase.Instance.GetBabyNameById(Convert.ToInt64(parameter));
-            baybName.IsSelected = false;
+            var babyName = ConfigurationDatabase.Instance.GetBabyNameById(Convert.ToInt64(parameter));
+            babyName.IsSelected = false;
 
-            ConfigurationDatabase.Instance.UpdateBabyName(baybName);
+            ConfigurationDatabase.Instance.UpdateBabyName(babyName);
         }
     }
 }
